@@ -26,14 +26,14 @@ namespace JukeDoX.Forms
         {
             // A paused-but-not-yet-resumed state (nPause set) is treated like playing, so a second
             // press pauses rather than starting a new read; only a clean Pause flag resumes.
-            if (playing.nPlayingFlag == (int)PlayingFlag.Play ||
+            if (playing.nPlayingFlag == (int)PlayStatus.Playing ||
                 playing.nPause == true)
             {
                 VoicePause();
 
                 return;
             }
-            else if (playing.nPlayingFlag == (int)PlayingFlag.Pause)
+            else if (playing.nPlayingFlag == (int)PlayStatus.Pause)
             {
                 VoiceResume();
 
@@ -108,7 +108,7 @@ namespace JukeDoX.Forms
                     // cannot be clicked during extraction.
                     SetFormEnabled(false, this);
 
-                    baseForm.processingForm.mode = (int)ProcessingForm.ProcessingFormMode.Playing;
+                    baseForm.processingForm.mode = ProcessingMode.Playing;
 
                     try
                     {
@@ -153,18 +153,18 @@ namespace JukeDoX.Forms
 
             if (voice_setting.so_sapi == true)
             {
-                vc.playMode = (int)VoiceClass.PlayMode.Sapi;
+                vc.playMode = (int)VoiceControl.PlayMode.Sapi;
                 
                 // Under SAPI, an English voice that MSSPControl reports as its own switches to the
                 // Mssp mode; otherwise Sapi stays.
                 if (MSSPControl.IsVoiceMSSP(voice_setting.so_englishvoice) == true)
                 {
-                    vc.playMode = (int)VoiceClass.PlayMode.Mssp;
+                    vc.playMode = (int)VoiceControl.PlayMode.Mssp;
                 }
             }
             else
             {
-                vc.playMode = (int)VoiceClass.PlayMode.Vocaloid;
+                vc.playMode = (int)VoiceControl.PlayMode.Vocaloid;
             }
 
             // Start from the beginning of the whole body: no progress offset, no text offset, mode
@@ -544,7 +544,7 @@ namespace JukeDoX.Forms
                 // voice class speaking is complete.
                 case 0x8FF0:
 
-                    if (playing.nPlayingFlag == (int)PlayingFlag.Pause)
+                    if (playing.nPlayingFlag == (int)PlayStatus.Pause)
                     {
                         playing.nPause = false;
                         ChangeControlsWhilePlaying(false);
@@ -602,7 +602,7 @@ namespace JukeDoX.Forms
 
             // The end-of-file timer is stopped first so its tick cannot move the selection while
             // it is being changed here.
-            if (playing.nPlayingFlag > (int)PlayingFlag.Stop)
+            if (playing.nPlayingFlag > (int)PlayStatus.Stop)
             {
                 timerPlay.Stop();
             }
@@ -637,7 +637,7 @@ namespace JukeDoX.Forms
             {
                 // In paragraph play mode Prev moves within paragraphs, not files; both branches
                 // wrap from the first item (or no selection) to the last.
-                if (playing.PlayMode == (int)PlayingFileType.ParagraphName)
+                if (playing.PlayMode == (int)TypeMode.paragraghRead)
                 {
                     int selectedIndex = 0;
 
@@ -728,7 +728,7 @@ namespace JukeDoX.Forms
                 return;
             }
 
-            if (playing.nPlayingFlag > (int)PlayingFlag.Stop)
+            if (playing.nPlayingFlag > (int)PlayStatus.Stop)
             {
                 timerPlay.Stop();
             }
@@ -755,7 +755,7 @@ namespace JukeDoX.Forms
             }
             else
             {
-                if (playing.PlayMode == (int)PlayingFileType.ParagraphName)
+                if (playing.PlayMode == (int)TypeMode.paragraghRead)
                 {
                     int selectedIndex = 0;
 

@@ -297,7 +297,7 @@ namespace JukeDoX.Forms {
         }
 
         private void ToolStripMenuItem_Help_Click(object sender, System.EventArgs e) {
-            Process.Start(Application.StartupPath + @".\JukeDoX.pdf");
+            Process.Start(Application.StartupPath + @"\JukeDoX.pdf");
         }
 
         private void ToolStripMenuItem_Rec_DropDownOpened(object sender, System.EventArgs e) {
@@ -319,6 +319,7 @@ namespace JukeDoX.Forms {
             ToolStripMenuItem_RecFile.Enabled = false;
             ToolStripMenuItem_RecParagraph.Enabled = false;
             ToolStripMenuItem_RecPerCell2.Enabled = false;
+            ToolStripMenuItem_SplitRec3.Enabled = false;
             
             if (listBoxFileTemp.SelectedIndex >= 0) { ToolStripMenuItem_RecFile.Enabled = true; ToolStripMenuItem_SplitRec3.Enabled = true; }
             if (listBoxParagraphTemp.SelectedIndex >= 0) {
@@ -396,131 +397,15 @@ namespace JukeDoX.Forms {
 
                     ArrayList al_str = VoiceControl.SplitSeparatedValues(baseForm.textForm.richTextBoxMain.Text, al_sep);
 
-                    // The form stays disabled from here on. Every early return below re-enables it
-                    // first.
+                    // The form stays disabled from here on. SelectRecFolder re-enables it when it
+                    // returns null, and RecFiles when the run ends.
                     SetFormEnabled(false, this);
 
-                    // 保存フォルダ
-                    string saveFolder = "";
-                    folderBrowserDialogRec.Description = "生成される音声ファイルを保存するフォルダを選択してください。";
-                    if (folderBrowserDialogRec.ShowDialog() == DialogResult.OK) { saveFolder = folderBrowserDialogRec.SelectedPath; } 
-                    else { SetFormEnabled(true, this); return; }                   
+                    // 保存フォルダ(選択したフォルダにファイル名のフォルダを追加する)
+                    string saveFolder = SelectRecFolder(listBoxFileTemp);
+                    if (saveFolder == null) { return; }
 
-                    // 保存フォルダにファイル名のフォルダを追加する
-                    DictionaryEntry de_temp = (DictionaryEntry)listBoxFileTemp.Items[listBoxFileTemp.SelectedIndex];
-                    // Files go into a subfolder named after the selected playlist file, with
-                    // invalid path characters turned into '_'.
-                    string tempFoldarName = CreateFileNameWithoutExtension(de_temp.Key.ToString());
-                    tempFoldarName = Func.ReplaceInvalidFileName(tempFoldarName, '_');
-                    try {
-                        saveFolder = Func.CreateSafeDirectory(saveFolder + @"\" + tempFoldarName);
-                    } catch (Exception) {
-                        MessageBox.Show("保存先のディレクトリを作成することが出来ませんでした。");
-                        SetFormEnabled(true, this);
-                        return;
-                    }
-
-                    // FSの種類
-                    string filename = "";
-                    // The extension follows fmt_type: 0 gives ".wav" and 1 gives ".wma". Any other
-                    // value leaves no extension.
-                    if (save_setting.fmt_type == 0) { filename = ".wav"; }
-                    else if (save_setting.fmt_type == 1) { filename = ".wma"; }
-                
-                    // 進捗ダイアログ
-                    using (ProcessingForm f_procForm = new ProcessingForm()) {
-                        f_procForm.mainForm = this;
-                        f_procForm.Owner = this;
-                        f_procForm.parentPoint = new Point(this.Left, this.Top);
-                        f_procForm.mode = 2;
-                        f_procForm.Show();
-                        // This marks that several files are being generated in one run.
-                        bRecMulti = true;
-
-                        bool bRecCancel = false;
-                        int count = 1;
-                        for (int i = 0; i < al_str.Count; i++) {
-                            string str = al_str[i].ToString();
-
-                            // Blank pieces are skipped without advancing count, so file numbers
-                            // stay consecutive, such as "1_…", "2_…", "3_…".
-                            if (str.Trim() == "") { continue; }
-
-                            string filenameHead = count.ToString();
-                            string filenameWord = "";
-                            // For pieces longer than 8 characters, the name uses the first 8
-                            // characters after CR and LF are removed. For example, "今日は晴れです。明日は雨"
-                            // becomes "今日は晴れです。".
-                            if (str.Length > 8) {
-                                string str2 = str.Replace("\r", "");
-                                str2 = str2.Replace("\n", "");
-                                filenameWord = str2.Substring(0, Math.Min(8, str2.Length));
-                            } else {
-                                string str2 = str.Replace("\r", "");
-                                str2 = str2.Replace("\n", "");
-                                filenameWord = str;
-                            }
-                            filenameWord = Func.ReplaceInvalidFileName(filenameWord, '_');
-
-                            string filenameFull = filenameHead + "_" + filenameWord + filename;
-                            f_procForm.labelDescription.Text = filenameFull + " ファイル生成中です...";
-                            f_procForm.labelMain.Text = "残りおよそ   秒";
-
-                            f_procForm.progressBarPercentage.Value = 0;
-                            f_procForm.labelPercentage.Text = "0%";
-
-                            // On the SAPI path the piece is pre-split into sentences on vc and
-                            // reading restarts at position 0 before saving.
-                            if (voice_setting.so_sapi)      // SAPIはファイル出力自体を分割して一部分ずつ出力する
-                            {
-                                ArrayList al_temp;
-                                al_temp = vc.SplitSentence(str);
-                                vc.split_str = new string[al_temp.Count];
-                                for (int j = 0; j < al_temp.Count; j++) {
-                                    vc.split_str[j] = al_temp[j].ToString();
-                                }
-                                vc.readingPosition = 0;
-                                vc.SaveToFile(saveFolder + @"\" + filenameFull, save_setting.fmt_type, save_setting.fmt_bitrate, f_procForm.Handle);
-                            } else if (save_setting.fmt_type == 0)      // SAPIのWAV形式出力以外
-                            {
-                                vc.split_str = null;
-                                Defines.ProcessResult pr;
-                                pr = SaveToFileFS(str, saveFolder + @"\" + filenameFull, save_setting.fmt_type, save_setting.fmt_bitrate, f_procForm);
-                            }
-                            else if (save_setting.fmt_type == 1)
-                            {
-                                VoiceClasses.Voice.SaveToFile(str, saveFolder + @"\" + filenameFull, 2, f_procForm.Handle, (uint)save_setting.fmt_bitrate, Defines.Application.MaxSentenceWordsOfRecText);
-                            }
-                            // 録音エラー・ユーザーキャンセルならここでループを抜ける
-                            bRecFailed = false;
-                            // This loop pumps messages until generation clears bRecFlag. Closing
-                            // or hiding the progress form counts as a cancel. With SAPI the loop
-                            // ends after one pass.
-                            while (bRecFlag) {
-                                Application.DoEvents();
-                                if (f_procForm.Visible == false) {
-                                    bRecCancel = true;
-                                    vc.RecCancel(); 
-                                    break;
-                                }
-                                if (voice_setting.so_sapi) { bRecFlag = false; }
-                            }
-                            // A cancel stops the whole run. Files already written stay in the
-                            // folder.
-                            if (bRecCancel) { break; }
-                            count++;
-                        }
-                        f_procForm.pictureBoxLoading.Enabled = false;
-                        // The completion message appears only when the run was neither cancelled
-                        // nor reported as failed.
-                        if (!bRecCancel && !bRecFailed) {
-                            f_procForm.progressBarPercentage.Value = 100;
-                            f_procForm.labelPercentage.Text = "100%";
-                            MessageBox.Show(this, "ファイルの生成が完了しました", "生成完了", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                        }
-                        f_procForm.Close();
-                        SetFormEnabled(true, this);
-                    }
+                    RecFiles(NumberedRecFiles(al_str, saveFolder));
                 }
             }
         }
@@ -648,6 +533,7 @@ namespace JukeDoX.Forms {
                             bRecFlagSAPI = true;
                             vc.sapi.OutputSoundFile(fileName);
                             while (bRecFlagSAPI) {
+                                Application.DoEvents();
                                 if (pr.Visible == false) { vc.RecCancel(); return Defines.ProcessResult.CANCEL; }
                             }
                             bRecFlagSAPI = false;

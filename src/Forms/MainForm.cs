@@ -12,7 +12,7 @@ using System.Security.Principal;
 using Microsoft.Win32;
 using Microsoft.VisualBasic;
 using JukeDoX.Settings;
-using JukeDoX.Settings.Defines;
+using static JukeDoX.Settings.Defines;
 using JukeDoX.Functions;
 using JukeDoX.Properties;
 using JukeDoX.VoiceClasses;
@@ -118,6 +118,7 @@ namespace JukeDoX.Forms
         {
             timerDongle.Start();
             timerStartup.Start();
+            timerLastestVersionCheck.Start();
             // The handler removes itself, so the licence and startup timers start on the first
             // idle only.
             System.Windows.Forms.Application.Idle -= Application_Idle;

@@ -3,9 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Threading;
 using System.ComponentModel;
-using System.Speech.Recognition.SrgsGrammar;
-using System.Speech.Synthesis.TtsEngine;
-using Microsoft.Speech.Recognition;
 
 namespace JukeDoX.Forms
 {

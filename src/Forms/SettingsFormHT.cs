@@ -1,5 +1,5 @@
 using JukeDoX.Forms;
-using JukeDoX.Settings.Defines;
+using static JukeDoX.Settings.Defines;
 using JukeDoX.VoiceClasses;
 using System;
 using System.Collections;

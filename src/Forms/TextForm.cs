@@ -7,7 +7,7 @@ using System.Drawing;
 
 using JukeDoX.Functions;
 using JukeDoX.Settings;
-using JukeDoX.Settings.Defines;
+using static JukeDoX.Settings.Defines;
 using Application = JukeDoX.Settings.Defines.Application;
 
 namespace JukeDoX.Forms
@@ -263,7 +263,7 @@ namespace JukeDoX.Forms
             }
             else
             {
-                Win32API.User32.MessageBeep(0);
+                Functions.Win32API.User32.MessageBeep(0);
             }
         }
 
