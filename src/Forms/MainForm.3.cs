@@ -43,6 +43,8 @@ namespace JukeDoX.Forms {
             // The server reply is read as "version,url": the text before the first comma is the
             // version number and everything after it is the download address. A reply of "105,abc"
             // gives version 105 and address "abc".
+            // A reply without a comma has no address and so counts as "up to date" below.
+            if (rStr.IndexOf(',') < 0) { rStr += ","; }
             string upLatestVer = rStr.Substring(0, rStr.IndexOf(','));
             string upLatestVerUrl = rStr.Substring(rStr.IndexOf(',') + 1);
             // A version that is not numeric, or an empty address, is reported as "up to date"

@@ -93,15 +93,13 @@ namespace JukeDoX.VoiceClasses
         }
 
         /// <summary>
-        /// WAV ファイル file (文ごとの録音) を今の出力に足す。足し終えてから戻り、知らせもその場で届ける
-        /// (SaveToFileFS は知らせを待つ間にメッセージを処理しないことがある)。
+        /// WAV ファイル file (文ごとの録音) を非同期に今の出力に足す。
         /// </summary>
         public void OutputSoundFile(string file)
         {
             PromptBuilder prompt = new PromptBuilder();
             prompt.AppendAudio(file);
-            synth.Speak(prompt);
-            Completed();
+            synth.SpeakAsync(prompt);
         }
 
         /// <summary>
@@ -146,14 +144,7 @@ namespace JukeDoX.VoiceClasses
         void synth_SpeakCompleted(object sender, SpeakCompletedEventArgs e)
         {
             // 取り消した文は知らせない (止めた後に次の文へ進まないように)
-            if (!e.Cancelled)
-            {
-                Completed();
-            }
-        }
-
-        void Completed()
-        {
+            if (e.Cancelled) { return; }
             if (recMode > 0)
             {
                 Notify(prFormHandle(), Defines.Message.WM_WAVEFILE_DONE_SAPI, 0, 0);

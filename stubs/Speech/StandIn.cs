@@ -133,9 +133,9 @@ namespace JukeDoX.VoiceClasses.StandIn
 
         /// <summary>
         /// text (audioFile が null でなければその音声ファイル) を話す。終わると completed(取り消されたか) を
-        /// 別のスレッドから呼ぶ。返す Task はその後で終わる。
+        /// 別のスレッドから呼ぶ。
         /// </summary>
-        public Task Speak(string text, string audioFile, Action<bool> completed)
+        public void Speak(string text, string audioFile, Action<bool> completed)
         {
             int gen = Clock.Generation;
             double msPerChar = Wave.MsPerChar / Math.Pow(3, Rate / 10.0);
@@ -148,7 +148,6 @@ namespace JukeDoX.VoiceClasses.StandIn
                     Interlocked.Decrement(ref pending);
                     completed(!done);
                 }, TaskScheduler.Default);
-                return tail;
             }
         }
 

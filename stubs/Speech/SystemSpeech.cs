@@ -121,20 +121,22 @@ namespace System.Speech.Synthesis
         /// <summary>話し終えると (取り消しでも) 別のスレッドから SpeakCompleted が来る。</summary>
         public Prompt SpeakAsync(string textToSpeak)
         {
-            Prompt prompt = new Prompt(textToSpeak);
+            return SpeakAsync(new Prompt(textToSpeak));
+        }
+
+        public Prompt SpeakAsync(PromptBuilder promptBuilder)
+        {
+            return SpeakAsync(new Prompt(promptBuilder));
+        }
+
+        Prompt SpeakAsync(Prompt prompt)
+        {
             core.Speak(prompt.text, prompt.audioFile, cancelled =>
             {
                 EventHandler<SpeakCompletedEventArgs> handler = SpeakCompleted;
                 if (handler != null) { handler(this, new SpeakCompletedEventArgs(cancelled)); }
             });
             return prompt;
-        }
-
-        /// <summary>話し終えるまで戻らない (SpeakCompleted は来ない)。</summary>
-        public void Speak(PromptBuilder promptBuilder)
-        {
-            Prompt prompt = new Prompt(promptBuilder);
-            core.Speak(prompt.text, prompt.audioFile, cancelled => { }).Wait();
         }
 
         /// <summary>待っている文も話している文も取り消す。一時停止はそのまま。</summary>

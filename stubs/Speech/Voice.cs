@@ -119,14 +119,14 @@ namespace JukeDoX.VoiceClasses
         }
 
         /// <summary>
-        /// text を file に保存し始める (エンジンが空いていなければ false)。maxWords 文字ごとに
+        /// text を file に保存し始める (話している文・保存中のファイルがあればそれに代わる)。書けないファイルは
+        /// 始めてから WM_WAVEFILE_FAIL で知らせるので、いつも true を返す。maxWords 文字ごとに
         /// WM_WAVEFILE_PROGRESS (WParam 百分率, LParam 経過秒) を、終わりに WM_WAVEFILE_DONE (書けなければ
         /// WM_WAVEFILE_FAIL) を notifyHwnd へ送る。Stop で取り消すとファイルは書かずに WM_WAVEFILE_DONE を送る。
         /// kind 1 は WAV、2 は WMA だが、ここでは WMA も WAV (bitrate は使わない)。
         /// </summary>
         public static bool SaveToFile(string text, string file, int kind, IntPtr notifyHwnd, uint bitrate, int maxWords)
         {
-            if (IsBusy()) { return false; }
             int gen = Begin();
             ThreadPool.QueueUserWorkItem(state =>
             {
