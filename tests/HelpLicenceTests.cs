@@ -44,7 +44,7 @@ public class HelpLicenceTests
     [Theory]
     [InlineData("{1},http://dl.example/new", "http://dl.example/new")]
     [InlineData("{0},http://dl.example/new", "現在お使いのバージョンが最新です。")]
-    [InlineData("v{1},http://dl.example/new", "現在お使いのバージョンが最新です。")]
+    [InlineData("v{1}", "現在お使いのバージョンが最新です。")]
     public void UpdateCheckShowsNewerVersionOnly(string reply, string shown)
     {
         // 版サーバーの代わり：プロキシとして一度だけ応答する

@@ -22,7 +22,7 @@ namespace JukeDoX.Tests
         }
 
         // 前書き / 見出しスタイル / 本文 / アウトラインレベルの段落 / 本文
-        static string MakeDocx()
+        internal static string MakeDocx()
         {
             string path = NewPath(".docx");
             using (WordprocessingDocument doc = WordprocessingDocument.Create(path, WordprocessingDocumentType.Document))

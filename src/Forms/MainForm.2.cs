@@ -1437,6 +1437,9 @@ namespace JukeDoX.Forms
                 xdoc2txtIndex = index;
                 xdoc2txtFileName = fileName;
                 xdoc2txtThread = new Thread(new ThreadStart(processXdoc2txtThread));
+                // Set before the thread runs, so a quick extraction that clears it again cannot
+                // slip past FileListSelectedIndexChange's wait for it.
+                xdoc2txtRunning = true;
                 xdoc2txtThread.Start();
             }
         }

@@ -32,14 +32,13 @@ namespace JukeDoX.Forms
             int exitCode = -1;
             try
             {
-                ProcessStartInfo psi = new ProcessStartInfo(Path.Combine(System.Windows.Forms.Application.StartupPath, "xdoc2txt.exe"), "\"" + xdoc2txtFileName + "\"");
+                ProcessStartInfo psi = new ProcessStartInfo(Path.Combine(Path.GetDirectoryName(typeof(MainForm).Assembly.Location), "xdoc2txt.exe"), "\"" + xdoc2txtFileName + "\"");
                 psi.UseShellExecute = false;
                 psi.CreateNoWindow = true;
                 psi.RedirectStandardOutput = true;
                 psi.RedirectStandardError = true;
                 psi.StandardOutputEncoding = Encoding.UTF8;
                 processXdoc2txt = Process.Start(psi);
-                xdoc2txtRunning = !getTextOnly;
                 Task<string> errorTask = processXdoc2txt.StandardError.ReadToEndAsync();
                 text = processXdoc2txt.StandardOutput.ReadToEnd();
                 processXdoc2txt.WaitForExit();
@@ -53,7 +52,6 @@ namespace JukeDoX.Forms
             catch (Exception ex)
             {
                 error = ex.Message;
-                xdoc2txtRunning = !getTextOnly;
             }
 
             if (getTextOnly)

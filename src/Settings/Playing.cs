@@ -14,7 +14,7 @@ namespace JukeDoX.Settings
         public int ParagraphIndex;
         public int ParagraphCount;
         public int PlayMode;                // TypeMode
-        public int fileType;                // -1:その他 0:docx 1:xlsx 2:pptx
+        public int fileType = -1;           // -1:その他 0:docx 1:xlsx 2:pptx
         public bool nPause;
         public bool bOpenXML;
         public bool bPlaySelected;
@@ -36,9 +36,11 @@ namespace JukeDoX.Settings
             Clear();
         }
 
+        /// <summary>
+        /// 文字列を空に、文字数・位置・見出し数を 0 に、旧ポジションをなしに戻す（再生状態はそのまま）
+        /// </summary>
         public void Clear()
         {
-            nPlayingFlag = (int)PlayStatus.Stop;
             nProcessingTextSize = 0;
             nProcessingTextPosition = 0;
             nProcessingPosition = 0;
@@ -46,12 +48,6 @@ namespace JukeDoX.Settings
             nOldPosition = -1;
             ParagraphIndex = 0;
             ParagraphCount = 0;
-            PlayMode = (int)TypeMode.wholeRead;
-            fileType = -1;
-            nPause = false;
-            bOpenXML = false;
-            bPlaySelected = false;
-            bPlaySelectedLoop = false;
             strOldProcessingText = "";
             playText = "";
             Body = "";
