@@ -65,7 +65,7 @@ namespace JukeDoX.Forms
             this.MinimizeBox = false;
             this.Name = "ActivationOnlineForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "JukeDoX オンライン認証";
+            this.Text = "オンライン認証";
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -15,7 +15,7 @@ namespace JukeDoX.Forms
         private void buttonActivate_Click(object sender, EventArgs e)
         {
             // 認証サーバーに問い合わせる。"OK"が返ったときだけ認証を完了（DialogResult.OK）とする
-            string rStr = Func.HttpRequest("http://www.vendor.example/cgi-bin/JukeDoXUtils/ActivationOnline_Biz.cgi?keycode=YOUR_KEYCODE", 10);
+            string rStr = Func.HttpRequest("http://www.vendor.example/cgi-bin/ActivationOnline_Biz.cgi?keycode=YOUR_KEYCODE", 10);
             if (rStr == "OK")
             {
                 DialogResult = DialogResult.OK;

@@ -54,7 +54,7 @@ namespace JukeDoX.Forms
             this.MinimizeBox = false;
             this.Name = "EasterEggForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "JukeDoX";
+            this.Text = "";
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.ResumeLayout(false);
         }
