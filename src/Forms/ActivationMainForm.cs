@@ -43,10 +43,6 @@ namespace JukeDoX.Forms
             {
                 this.Owner = this.baseForm;
             }
-            else
-            {
-                this.Owner = null;
-            }
         }
 
         private void buttonCancel_Click(object sender, EventArgs e)

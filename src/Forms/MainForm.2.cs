@@ -943,9 +943,6 @@ namespace JukeDoX.Forms
             if (baseForm.textForm.Visible == true)
             {
                 baseForm.textForm.Hide();
-
-                // Hiding the text form also releases ownership, so it no longer follows this form.
-                RemoveOwnedForm(baseForm.textForm);
             }
             else
             {

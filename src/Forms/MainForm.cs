@@ -131,13 +131,9 @@ namespace JukeDoX.Forms
         {
             if (Visible)
             {
-                // The form is owned by baseForm only while visible, so it minimises and stays in
-                // front together with that form.
+                // The form is owned by baseForm once shown, so it minimises and stays in front
+                // together with that form.
                 Owner = baseForm;
-            }
-            else
-            {
-                Owner = null;
             }
         }
 

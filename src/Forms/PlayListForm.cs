@@ -58,8 +58,7 @@ namespace JukeDoX.Forms
         {
             if (this.Visible == true)
             {
-                // The owner is set only while the window is visible, keeping it above baseForm; it
-                // is released when hidden.
+                // The owner is set when the window is shown, keeping it above baseForm.
                 this.Owner = baseForm;
                 this.SetControlSize();
 
@@ -71,10 +70,6 @@ namespace JukeDoX.Forms
                 {
                     this.listBoxFile.DisplayMember = "value";
                 }
-            }
-            else
-            {
-                this.Owner = null;
             }
         }
 

@@ -63,8 +63,8 @@ namespace JukeDoX.Forms
 
         private void PropertyForm_VisibleChanged(object sender, EventArgs e)
         {
-            // 表示中だけbaseFormを親にする
-            this.Owner = this.Visible ? baseForm : null;
+            // 表示時にbaseFormを親にする
+            if (this.Visible) { this.Owner = baseForm; }
         }
 
         private void PropertyForm_FormClosing(object sender, FormClosingEventArgs e)

@@ -921,12 +921,10 @@ namespace JukeDoX.Forms
 		//表示の切り替え
 		private void SettingsForm_VisibleChanged(object sender, System.EventArgs e)
 		{
-			// While shown, the dialog is owned by baseForm so it stays above it. VisibleChanged
+			// Once shown, the dialog is owned by baseForm so it stays above it. VisibleChanged
 			// also fires on hide, which UpdateSettings ignores.
 			if (this.Visible)
 				Owner = baseForm;
-			else
-				Owner = null;
 
 			UpdateSettings();
 		}

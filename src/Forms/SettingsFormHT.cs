@@ -89,13 +89,9 @@ namespace JukeDoX.Forms
 		{
 			if (this.Visible == true)
 			{
-				// The owner is set only while the form is visible, so it stays above the base form
-				// then and is detached when hidden.
+				// The owner is set when the form is shown, so it stays above the base form. It is
+				// kept while hidden: under Mono a form whose owner is cleared never shows again.
 				this.Owner = baseForm;
-			}
-			else
-			{
-				this.Owner = null;
 			}
 			UpdateSettings();
 		}

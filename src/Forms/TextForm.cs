@@ -96,8 +96,7 @@ namespace JukeDoX.Forms
             // SelectedIndexChanged, so ZoomChange runs and saves the setting again.
             if (this.Visible)
             {
-                // The owner is set only while the form is visible, so it stays above baseForm
-                // while shown and is detached while hidden.
+                // The owner is set when the form is shown, so it stays above baseForm.
                 this.Owner = baseForm;
 
                 // An empty FileName means nothing is loaded, so both edit buttons stay off. Docx
@@ -128,10 +127,6 @@ namespace JukeDoX.Forms
 
                 // 表示倍率を表示
                 comboBoxZoom.SelectedIndex = baseForm.mainForm.app_setting.app_textzoom - 1;
-            }
-            else
-            {
-                this.Owner = null;
             }
 
             // Runs on hide as well as on show.

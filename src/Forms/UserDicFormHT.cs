@@ -133,8 +133,8 @@ namespace JukeDoX.Forms
 
         private void UserDicFormHT_VisibleChanged(object sender, EventArgs e)
         {
-            // 表示中だけbaseFormを親にする
-            this.Owner = this.Visible ? baseForm : null;
+            // 表示時にbaseFormを親にする
+            if (this.Visible) { this.Owner = baseForm; }
         }
 
         private void UserDicFormHT_FormClosing(object sender, FormClosingEventArgs e)
