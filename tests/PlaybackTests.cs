@@ -113,6 +113,37 @@ public class PlaybackTests
     }
 
     [Fact]
+    public void AHeadingOfTheNextFileLoadsAtTheIndexChosenBefore()
+    {
+        MainForm main = Open(OpenXMLControlTests.MakeDocx(), OpenXMLControlTests.MakeDocx());
+        main.listBoxFile.SelectedIndex = 0;
+        main.listBoxParagraph.SelectedIndex = 1;
+        main.listBoxFile.SelectedItems.Clear();
+        main.listBoxFile.SelectedIndex = 1;
+        Assert.Equal("", main.playing.ParagraphName);
+
+        main.listBoxParagraph.SelectedIndex = 1;
+        Assert.Equal("2: 第2章", main.playing.ParagraphName);
+    }
+
+    [Fact]
+    public void PlayFromHereAndUpFindTheSentenceOfTheCaret()
+    {
+        MainForm main = Open(Write("a.txt", "一つ目の文です。\r\n二つ目の文です。\r\n"));
+        main.listBoxFile.SelectedIndex = 0;
+
+        main.movePlay(2);
+        Assert.Equal(0, main.vc.readingPosition);
+        main.movePlay(12);
+        Assert.Equal("二つ目の文です。", main.vc.GetProcessingText());
+
+        Assert.True(main.vc.ReadPreviousPosition(false));
+        Assert.Equal("一つ目の文です。", main.vc.GetProcessingText());
+        Assert.False(main.vc.ReadPreviousPosition(false));
+        main.buttonStop.PerformClick();
+    }
+
+    [Fact]
     public void PlayReadsEverySentenceAndHighlightsIt()
     {
         MainForm main = Open(Write("a.txt", "一つ目の文ですよね。二つ目の文です！\r\n三つ目の文ですか？最後の文ですよ"));

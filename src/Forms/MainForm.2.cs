@@ -839,7 +839,7 @@ namespace JukeDoX.Forms
         {
             // The temporary text file entry is removed from the list before saving, so the saved
             // playlist never refers to a file deleted just below.
-            string tempFilePath = Path.GetTempPath() + "\\" + Defines.Application.TemporaryFile;
+            string tempFilePath = Defines.Application.AppDataPath + "\\" + Defines.Application.TemporaryFile;
 
             DictionaryEntry tempDictionaryEntry = new DictionaryEntry();
 

@@ -56,7 +56,7 @@ namespace JukeDoX.Forms
         private int xdoc2txtIndex = -1;
         //フォーム上にあるリストの選択ファイルが変更されていないかどうか
         private int nowSelectedFileIndex = -1;
-        private int nowSelectedParagraphIndex = -1;
+        public int nowSelectedParagraphIndex = -1;
         //部分再生終了後読み上げをやめるかどうかのフラグ
         public bool bNotRead = false;
 
@@ -437,13 +437,12 @@ namespace JukeDoX.Forms
                 // Only a whole-document read with a nonzero start offset searches for a starting
                 // sentence; the first sentence whose running length passes textPos becomes the one
                 // reading resumes from.
-                if (textPos > 0 && k == 0 && selection == 0)
+                if (textPos > 0 && total <= textPos && selection == 0)
                 {
                     total = total + ar[i].ToString().Length;
                     // Example: sentences of 10, 8 and 12 characters with textPos 15 give running
-                    // totals 10 and 18, so k becomes 1, the second sentence. Once k is nonzero the
-                    // search stops, but a start inside the first sentence leaves k at 0 and keeps
-                    // summing.
+                    // totals 10 and 18, so k becomes 1, the second sentence. Once the running
+                    // total passes textPos the search stops, also when that is the first sentence.
                     if (total > textPos)
                     {
                         k = i;
@@ -620,9 +619,10 @@ namespace JukeDoX.Forms
                 {
                     foreach (string p_strFileName in p_arrDroppedFiles)
                     {
-                        // A folder is always accepted as a drop target. A file is accepted only
-                        // when its extension exactly matches a listed one, so the case must match.
-                        if (Directory.Exists(p_strFileName))
+                        // A folder and a single playlist are always accepted as a drop target. A file
+                        // is accepted only when its extension exactly matches a listed one, so the
+                        // case must match.
+                        if (Directory.Exists(p_strFileName) || (p_arrDroppedFiles.Length == 1 && Path.GetExtension(p_strFileName) == ".jpl"))
                         {
                             e.Effect = DragDropEffects.Copy;
                             return;

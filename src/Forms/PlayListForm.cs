@@ -198,6 +198,9 @@ namespace JukeDoX.Forms
                 if (xmlFile.OpenPackageCheck() == true)
                 {
                     listParagraphe.Items.Clear();
+                    // Clearing raises no SelectedIndexChanged, so the heading last chosen is
+                    // forgotten here and any heading of this file loads its text.
+                    nowSelectedParagraphIndex = baseForm.mainForm.nowSelectedParagraphIndex = -1;
 
                     // xdoc2txt.exe の起動中だったら停止させて消しておく
                     try
@@ -721,8 +724,8 @@ namespace JukeDoX.Forms
         }
 
         /// <summary>
-        /// The drop is accepted if at least one entry is a folder or has a listed extension
-        /// (case-sensitive). The whole list still reaches DragDrop.
+        /// The drop is accepted if it is a single playlist, or at least one entry is a folder or has a
+        /// listed extension (case-sensitive). The whole list still reaches DragDrop.
         /// </summary>
         private void PlayListForm_DragEnter(object sender, DragEventArgs e)
         {
@@ -733,7 +736,7 @@ namespace JukeDoX.Forms
                 {
                     foreach (string fileName in fileList)
                     {
-                        if (Directory.Exists(fileName))
+                        if (Directory.Exists(fileName) || (fileList.Length == 1 && Path.GetExtension(fileName).Equals(".jpl")))
                         {
                             e.Effect = DragDropEffects.Copy;
                             return;

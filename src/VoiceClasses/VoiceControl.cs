@@ -157,12 +157,14 @@ namespace JukeDoX.VoiceClasses
         }
 
         /// <summary>
-        /// 一つ前の文へ移る。移れたら true。play なら移った文から読む。
+        /// 一つ前の空でない文へ移る (改行だけの項目は飛ばす)。移れたら true。play なら移った文から読む。
         /// </summary>
         public bool ReadPreviousPosition(bool play)
         {
-            if (readingPosition <= 0) { return false; }
-            readingPosition--;
+            int previous = readingPosition - 1;
+            while (previous >= 0 && split_str[previous].Trim().Length == 0) { previous--; }
+            if (previous < 0) { return false; }
+            readingPosition = previous;
             if (play) { ReadCurrentPosition(); }
             return true;
         }
