@@ -194,6 +194,20 @@ public class PlaybackTests
         Assert.Equal(12, new VoiceSetting().so_basespeed);
     }
 
+    // 古い設定の保存形式 1 (WMA) は WAV だけの一覧にないので、どちらの設定画面も先頭の形式を選んで開く
+    [Fact]
+    public void SettingsOpenWithAStoredFormatPastTheList()
+    {
+        MainForm main = Open();
+        main.save_setting.fmt_type = 1;
+        foreach (Form settings in new Form[] { main.baseForm.settingsForm, new SettingsFormFS(main.baseForm) })
+        {
+            settings.Show();
+            Assert.Equal(0, ((ComboBox)settings.GetType().GetField("comboBoxFormat", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(settings)).SelectedIndex);
+            settings.Hide();
+        }
+    }
+
     [Fact]
     public void SentencesJoinBackAndCountWhatWasRead()
     {

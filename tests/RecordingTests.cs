@@ -91,6 +91,20 @@ public class RecordingTests
         Assert.Equal(new[] { "rec.wav" }, Wavs(dir));
     }
 
+    // 二か国語読みで英文を Speech Platform の声にしても、日本語の文と同じく一つの WAV に収まる
+    [Fact]
+    public void BilingualRecordingWithASpeechPlatformVoiceFinishes()
+    {
+        Record(Text("今日は晴れです。It is fine today."), false, m =>
+        {
+            m.vc.bilingual = true;
+            m.voice_setting.so_spvoice = "Stand-in Speech Platform Voice (en-US)";
+            m.RecFile(m.listBoxFile);
+        });
+        File.Delete(Path.Combine(dir, "doc.txt"));
+        Assert.Equal(new[] { "rec.wav" }, Wavs(dir));
+    }
+
     [Fact]
     public void FileRecordingWithHeadingSettingWritesOneFilePerHeading()
     {

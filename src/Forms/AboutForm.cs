@@ -33,8 +33,10 @@ namespace JukeDoX.Forms
                 // only after it closes.
                 if (clickcount >= 10)
                 {
-                    EasterEggForm f = new EasterEggForm();
-                    f.ShowDialog();
+                    using (EasterEggForm f = new EasterEggForm())
+                    {
+                        f.ShowDialog();
+                    }
                     clickcount = 0;
                 }
             }

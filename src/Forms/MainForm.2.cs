@@ -443,37 +443,38 @@ namespace JukeDoX.Forms
             #endregion
 
             // Drawn directly rather than through Paint, so the title is redrawn on every tick.
-            Graphics g = pictureBox1.CreateGraphics();
-
-            g.FillRectangle(
-                new SolidBrush(
-                    Color.FromArgb(200, 220, 227)),
-                0, 0, pictureBox1.Width, pictureBox1.Height);
-
-            TextFormatFlags flags = TextFormatFlags.NoPadding;
-            Size proposedSize = new Size(int.MaxValue, int.MaxValue);
-
-            Size size = TextRenderer.MeasureText(
-                g,
-                playing.Title,
-                this.Font,
-                proposedSize,
-                flags);
-
-            // Moves the title 3 pixels left per tick; once it is fully off the left edge it
-            // restarts at the right edge.
-            titleX -= 3;
-
-            if (titleX + size.Width < 0)
+            using (Graphics g = pictureBox1.CreateGraphics())
+            using (SolidBrush backBrush = new SolidBrush(Color.FromArgb(200, 220, 227)), textBrush = new SolidBrush(Color.Black))
             {
-                titleX = pictureBox1.Width;
-            }
+                g.FillRectangle(
+                    backBrush,
+                    0, 0, pictureBox1.Width, pictureBox1.Height);
 
-            g.DrawString(
-                playing.Title,
-                this.Font,
-                new SolidBrush(Color.Black),
-                new PointF(titleX, 3));
+                TextFormatFlags flags = TextFormatFlags.NoPadding;
+                Size proposedSize = new Size(int.MaxValue, int.MaxValue);
+
+                Size size = TextRenderer.MeasureText(
+                    g,
+                    playing.Title,
+                    this.Font,
+                    proposedSize,
+                    flags);
+
+                // Moves the title 3 pixels left per tick; once it is fully off the left edge it
+                // restarts at the right edge.
+                titleX -= 3;
+
+                if (titleX + size.Width < 0)
+                {
+                    titleX = pictureBox1.Width;
+                }
+
+                g.DrawString(
+                    playing.Title,
+                    this.Font,
+                    textBrush,
+                    new PointF(titleX, 3));
+            }
         }
 
         /// <summary>
@@ -995,18 +996,19 @@ namespace JukeDoX.Forms
         /// </summary>
         private void timerTitleWait_Tick(object sender, EventArgs e)
         {
-            Graphics g = pictureBox1.CreateGraphics();
+            using (Graphics g = pictureBox1.CreateGraphics())
+            using (SolidBrush backBrush = new SolidBrush(Color.FromArgb(200, 220, 227)), textBrush = new SolidBrush(Color.Black))
+            {
+                g.FillRectangle(
+                    backBrush,
+                    0, 0, pictureBox1.Width, pictureBox1.Height);
 
-            g.FillRectangle(
-                new SolidBrush(
-                    Color.FromArgb(200, 220, 227)),
-                0, 0, pictureBox1.Width, pictureBox1.Height);
-
-            g.DrawString(
-                playing.Title,
-                this.Font,
-                new SolidBrush(Color.Black),
-                new PointF(3, 3));
+                g.DrawString(
+                    playing.Title,
+                    this.Font,
+                    textBrush,
+                    new PointF(3, 3));
+            }
 
             timerTitleWait.Stop();
         }

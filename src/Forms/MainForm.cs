@@ -870,9 +870,12 @@ namespace JukeDoX.Forms
                 // In the alternate window layout the title is painted straight onto the picture
                 // box, then timerTitleWait starts. This drawing is not persistent and is lost on
                 // the next repaint.
-                Graphics p_imageG = pictureBox1.CreateGraphics();
-                p_imageG.FillRectangle(new SolidBrush(Color.FromArgb(200, 220, 227)),0,0,pictureBox1.Width,pictureBox1.Height);
-                p_imageG.DrawString(playing.Title, Font, new SolidBrush(Color.Black), new PointF(3, 3));
+                using (Graphics p_imageG = pictureBox1.CreateGraphics())
+                using (SolidBrush backBrush = new SolidBrush(Color.FromArgb(200, 220, 227)), textBrush = new SolidBrush(Color.Black))
+                {
+                    p_imageG.FillRectangle(backBrush,0,0,pictureBox1.Width,pictureBox1.Height);
+                    p_imageG.DrawString(playing.Title, Font, textBrush, new PointF(3, 3));
+                }
                 timerTitleWait.Start();
             }
             baseForm.textForm.textBoxTitle.Text = playing.Title;

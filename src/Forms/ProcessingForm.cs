@@ -293,12 +293,12 @@ namespace JukeDoX.Forms
 									double quotient = 0;
 									int resultValueTime = 0;
 
-									// Both branches use integer division. With WParam 40 and
-									// LParam 20, quotient is 2, so (100 - 40) / 2 = 30 seconds are
-									// shown.
+									// Both branches divide as doubles. With WParam 39 and
+									// LParam 20, quotient is 1.95, so (100 - 39) / 1.95 = 31
+									// seconds are shown.
 									if((int)m.WParam > (int)m.LParam)
 									{
-										quotient = (int)m.WParam / (int)m.LParam;
+										quotient = (double)(int)m.WParam / (int)m.LParam;
 
 										if(quotient > 0 && (int)m.WParam < 100)
 										{
@@ -309,7 +309,7 @@ namespace JukeDoX.Forms
 									{
 										// With WParam 20 and LParam 40, quotient is 2, so (100 -
 										// 20) * 2 = 160 seconds, which shows as 2 minutes.
-										quotient = (int)m.LParam / (int)m.WParam;
+										quotient = (double)(int)m.LParam / (int)m.WParam;
 										
 										if(quotient > 0 && (int)m.WParam < 100)
 										{

@@ -1036,9 +1036,7 @@ namespace JukeDoX.Forms
 
 			if (voiceList2 != null)
 			{
-				// From here on this holds the count of the Microsoft.Speech voices.
-				SAPIVoiceCount = voiceList2.Count;
-				if (SAPIVoiceCount > 0)
+				if (voiceList2.Count > 0)
 				{
 					foreach (Microsoft.Speech.Synthesis.InstalledVoice voice in voiceList2)
 					{
@@ -1106,7 +1104,7 @@ namespace JukeDoX.Forms
             checkBoxParagraph.Checked = baseForm.mainForm.save_setting.sv_paragraph;
 
 			//保存形式
-            if (comboBoxFormat.Items.Count < baseForm.mainForm.save_setting.fmt_type)
+            if (comboBoxFormat.Items.Count <= baseForm.mainForm.save_setting.fmt_type)
 				comboBoxFormat.SelectedIndex = 0;
 			else
                 comboBoxFormat.SelectedIndex = baseForm.mainForm.save_setting.fmt_type;
@@ -1301,13 +1299,13 @@ namespace JukeDoX.Forms
 					//とはいえ、もともと無いのもありましたが・・・
                     if ((format.nAvgBytesPerSec * 8 / 1000) >= 48)
 					{
-						bool flag = false;
+						bool flag = !((format.nSamplesPerSec / 1000 == 44) && (format.nChannels == 2));
 						for (int j = 0; j < dataList.Count; j++)
 						{
 							// The kbps value is integer-divided, so 6000 bytes per second gives 48
 							// kbps. For a 44 kHz stereo format (44100 / 1000 = 44), it is added
-							// only if its rate is not listed yet. Any other format is added only
-							// while the list is still empty.
+							// only if its rate is not listed yet. Any other format is never added,
+							// as flag is already set before this loop.
 							if ((format.nSamplesPerSec / 1000 == 44) && (format.nChannels == 2))
 							{
 								if ((int)dataList[j] == (format.nAvgBytesPerSec * 8 / 1000))

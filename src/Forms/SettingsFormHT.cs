@@ -179,9 +179,9 @@ namespace JukeDoX.Forms
 					break;
 
 			}
-			// An out-of-range stored value falls back to the first entry instead of throwing. The
-			// test uses "<", so a value equal to Items.Count still reaches SelectedIndex.
-			if (this.comboBoxVoice.Items.Count < (int)baseForm.mainForm.voice_setting.so_voice)
+			// An out-of-range stored value, Items.Count or more, falls back to the first entry
+			// instead of throwing.
+			if (this.comboBoxVoice.Items.Count <= (int)baseForm.mainForm.voice_setting.so_voice)
 			{
 				this.comboBoxVoice.SelectedIndex = 0;
 			}
@@ -313,7 +313,7 @@ namespace JukeDoX.Forms
 
 			this.checkBoxParagraph.Checked = baseForm.mainForm.save_setting.sv_paragraph;
 
-			if (this.comboBoxFormat.Items.Count < (int)baseForm.mainForm.save_setting.fmt_type)
+			if (this.comboBoxFormat.Items.Count <= (int)baseForm.mainForm.save_setting.fmt_type)
 			{
 				this.comboBoxFormat.SelectedIndex = 0;
 			}
@@ -572,13 +572,12 @@ namespace JukeDoX.Forms
 							// 1000 gives kbps: for example, 16000 bytes/s → 128 kbps.
 							if (waveformatex.nAvgBytesPerSec * 8 / 1000 >= 48)
 							{
-								Boolean foundSameValue = false;
+								Boolean foundSameValue = waveformatex.nSamplesPerSec / 1000 != 44 || waveformatex.nChannels != 2;
 									for (int j = 0; j < bitRateList.Count; j++)
 									{
 										// A format is kept only if it is 44 kHz stereo and its
-										// rate is not already listed. Because this test sits
-										// inside the loop over the list, the very first qualifying
-										// entry is added without checking its format.
+										// rate is not already listed. The format is also tested
+										// before this loop, so the first entry is checked too.
 										if (waveformatex.nSamplesPerSec / 1000 != 44 || waveformatex.nChannels != 2 || ((int)bitRateList[j] == (int)(waveformatex.nAvgBytesPerSec * 8 / 1000)))
 										{
 											foundSameValue = true;
@@ -600,7 +599,7 @@ namespace JukeDoX.Forms
 					{
 						this.comboBoxBitRate.Items.Add(bitRate);
 					}
-					if (this.comboBoxBitRate.SelectedIndex < 0)
+					if (this.comboBoxBitRate.Items.Count > 0 && this.comboBoxBitRate.SelectedIndex < 0)
 					{
 						this.comboBoxBitRate.SelectedIndex = 0;
 					}

@@ -81,7 +81,7 @@ namespace JukeDoX.Forms
             {
                 if (mode != 0)
                 {
-                    temporaryFileName = Path.GetTempFileName() + ".docx";
+                    temporaryFileName = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString() + ".docx");
                     using (WordprocessingDocument doc = WordprocessingDocument.Create(temporaryFileName,
                         WordprocessingDocumentType.Document))
                     {

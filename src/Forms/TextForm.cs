@@ -176,7 +176,7 @@ namespace JukeDoX.Forms
                 baseForm.mainForm.app_setting.SettingSave();
 
                 // 最小サイズ変更
-                if (richTextBoxMain.ZoomFactor == (Single)4.0)
+                if (baseForm.mainForm.app_setting.app_textzoom == 4)
                 {
                     this.MinimumSize = new Size(640, 560);
                 }
@@ -292,21 +292,22 @@ namespace JukeDoX.Forms
             f.tabControl1.TabPages.RemoveAt(1);
             f.mode = 0;
             f.modifyFileName = baseForm.mainForm.playing.FileNameWithPath;
-            // GetTempFileName creates an empty .tmp file. Appending .docx gives a separate path
-            // for the working copy, and the original file is overwritten only after both updates
-            // succeed.
-            f.temporaryFileName = Path.GetTempFileName() + ".docx";
+            // The working copy gets a new .docx name in the temporary folder, and the original
+            // file is overwritten only after both updates succeed.
+            f.temporaryFileName = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString() + ".docx");
             File.Copy(f.modifyFileName, f.temporaryFileName, true);
             // File.Copy carries the source attributes over. Resetting them to Normal clears
             // ReadOnly so the copy can be written.
             File.SetAttributes(f.temporaryFileName, FileAttributes.Normal);
 
+            using (f)
             using (OpenXMLControl ox = new OpenXMLControl(f.temporaryFileName))
             {
                 // ファイルを開く
                 if (ox.OpenPackageCheck() == false)
                 {
                     SystemMessage.ShowErrorMsg(this, SystemMessage.ERR_CANNOT_OPEN_OPENXML_FILE);
+                    File.Delete(f.temporaryFileName);
                     return;
                 }
 
@@ -342,6 +343,7 @@ namespace JukeDoX.Forms
                         f.textBoxDescription.Text))
                     {
                         SystemMessage.ShowErrorMsg(this, SystemMessage.ERR_CANNOT_SAVE_DOCX);
+                        File.Delete(f.temporaryFileName);
                         baseForm.mainForm.SetFormEnabled(true, this);
                         return;
                     }
@@ -355,6 +357,7 @@ namespace JukeDoX.Forms
                     if (!ox.UpdateDocxFile(lt))
                     {
                         SystemMessage.ShowErrorMsg(this, SystemMessage.ERR_CANNOT_SAVE_DOCX);
+                        File.Delete(f.temporaryFileName);
                         baseForm.mainForm.SetFormEnabled(true, this);
                         return;
                     }
@@ -463,6 +466,7 @@ namespace JukeDoX.Forms
                                 if (ox2.OpenPackageCheck() == false)
                                 {
                                     SystemMessage.ShowErrorMsg(this, SystemMessage.ERR_CANNOT_SAVE_DOCX);
+                                    File.Delete(f.temporaryFileName);
                                     baseForm.mainForm.SetFormEnabled(true, this);
                                     return;
                                 }
@@ -477,6 +481,7 @@ namespace JukeDoX.Forms
                                     f.textBoxDescription.Text))
                                 {
                                     SystemMessage.ShowErrorMsg(this, SystemMessage.ERR_CANNOT_SAVE_DOCX);
+                                    File.Delete(f.temporaryFileName);
                                     baseForm.mainForm.SetFormEnabled(true, this);
                                     return;
                                 }
@@ -488,6 +493,7 @@ namespace JukeDoX.Forms
                                 if (!ox2.UpdateDocxFile(lt))
                                 {
                                     SystemMessage.ShowErrorMsg(this, SystemMessage.ERR_CANNOT_SAVE_DOCX);
+                                    File.Delete(f.temporaryFileName);
                                     baseForm.mainForm.SetFormEnabled(true, this);
                                     return;
                                 }
@@ -596,6 +602,7 @@ namespace JukeDoX.Forms
                             if (ox.OpenPackageCheck() == false)
                             {
                                 SystemMessage.ShowErrorMsg(this, SystemMessage.ERR_CANNOT_SAVE_DOCX);
+                                File.Delete(textEditForm.temporaryFileName);
                                 baseForm.mainForm.SetFormEnabled(true, this);
                                 return;
                             }
@@ -610,6 +617,7 @@ namespace JukeDoX.Forms
                                 textEditForm.textBoxDescription.Text))
                             {
                                 SystemMessage.ShowErrorMsg(this, SystemMessage.ERR_CANNOT_SAVE_DOCX);
+                                File.Delete(textEditForm.temporaryFileName);
                                 baseForm.mainForm.SetFormEnabled(true, this);
                                 return;
                             }
@@ -621,6 +629,7 @@ namespace JukeDoX.Forms
                             if (!ox.UpdateDocxFile(lt))
                             {
                                 SystemMessage.ShowErrorMsg(this, SystemMessage.ERR_CANNOT_SAVE_DOCX);
+                                File.Delete(textEditForm.temporaryFileName);
                                 baseForm.mainForm.SetFormEnabled(true, this);
                                 return;
                             }

@@ -35,7 +35,7 @@ namespace JukeDoX.Forms
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            if (this.textBoxWord.Text == "")
+            if (this.textBoxWord.Text.Trim() == "")
             {
                 SystemMessage.ShowWarningMsg(this, "「語句」を入力してください。");
                 this.textBoxWord.Focus();
