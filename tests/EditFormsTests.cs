@@ -141,7 +141,7 @@ public class EditFormsTests
         using (OpenXMLControl ox = new OpenXMLControl(path))
         {
             Assert.Equal("一段落目。\r\n変えた段落。", ox.GetDocPart());
-            Assert.Equal("題名", ox.GetCoreFilePropaties(OpenXMLControl.Title));
+            Assert.Equal("題名", ox.GetCoreFileProperties(OpenXMLControl.Title));
         }
     }
 

@@ -43,7 +43,7 @@ namespace JukeDoX.Tests
             using (OpenXMLControl ox = new OpenXMLControl(MakeDocx()))
             {
                 Assert.True(ox.OpenPackageCheck());
-                Assert.Equal((int)OfficeFileTypes.OFFICE_HODSTRING.Word, ox.fileType);
+                Assert.Equal((int)OpenXMLControl.FILE_TYPE.WORD, ox.fileType);
                 ArrayList list = ox.GetParagraphList();
                 Assert.Equal(new[] { "第1章", "第2章" }, list.Cast<string>());
                 list.Clear();
@@ -60,7 +60,7 @@ namespace JukeDoX.Tests
             string path = MakeDocx();
             using (OpenXMLControl ox = new OpenXMLControl(path))
             {
-                Assert.Equal("", ox.GetCoreFilePropaties(OpenXMLControl.Title));
+                Assert.Equal("", ox.GetCoreFileProperties(OpenXMLControl.Title));
                 Assert.True(ox.UpdateDocumentProperties("題", "件名", "作者", "鍵", "分類", "状態", "説明"));
                 Assert.True(ox.UpdateDocxFile(new ArrayList { "前書き", "序章", "本文1" }));
             }
@@ -68,7 +68,7 @@ namespace JukeDoX.Tests
             {
                 Assert.Equal(new[] { "題", "件名", "作者", "鍵", "分類", "状態", "説明" },
                     new[] { OpenXMLControl.Title, OpenXMLControl.Subject, OpenXMLControl.Creator, OpenXMLControl.Keywords,
-                        OpenXMLControl.Category, OpenXMLControl.ContentStatus, OpenXMLControl.Description }.Select(ox.GetCoreFilePropaties));
+                        OpenXMLControl.Category, OpenXMLControl.ContentStatus, OpenXMLControl.Description }.Select(ox.GetCoreFileProperties));
                 Assert.Equal(new[] { "序章", "第2章" }, ox.GetParagraphList().Cast<string>());
             }
         }

@@ -638,7 +638,7 @@ namespace JukeDoX.Forms
             {
                 // In paragraph play mode Prev moves within paragraphs, not files; both branches
                 // wrap from the first item (or no selection) to the last.
-                if (playing.PlayMode == (int)TypeMode.paragraghRead)
+                if (playing.PlayMode == (int)TypeMode.paragraphRead)
                 {
                     int selectedIndex = 0;
 
@@ -756,7 +756,7 @@ namespace JukeDoX.Forms
             }
             else
             {
-                if (playing.PlayMode == (int)TypeMode.paragraghRead)
+                if (playing.PlayMode == (int)TypeMode.paragraphRead)
                 {
                     int selectedIndex = 0;
 

@@ -293,8 +293,8 @@ namespace JukeDoX.Forms {
             baseForm.playListForm.MakeShuffleTable();
         }
 
-        private void timerLastestVersionCheck_Tick(object sender, System.EventArgs e) {
-            timerLastestVersionCheck.Stop();
+        private void timerLatestVersionCheck_Tick(object sender, System.EventArgs e) {
+            timerLatestVersionCheck.Stop();
             LatestVersionCheck(0);
         }
 

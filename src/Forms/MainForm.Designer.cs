@@ -118,7 +118,7 @@ namespace JukeDoX.Forms
             this.timerWaitPlay = new System.Windows.Forms.Timer(this.components);
             this.contextMenuStripForm = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.ToolStripMenuItem_Paste2 = new System.Windows.Forms.ToolStripMenuItem();
-            this.timerLastestVersionCheck = new System.Windows.Forms.Timer(this.components);
+            this.timerLatestVersionCheck = new System.Windows.Forms.Timer(this.components);
             this.timerStartup = new System.Windows.Forms.Timer(this.components);
             this.timerTrialFinish = new System.Windows.Forms.Timer(this.components);
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
@@ -1094,10 +1094,10 @@ namespace JukeDoX.Forms
             this.ToolStripMenuItem_Paste2.Text = "貼り付け(&P)";
             this.ToolStripMenuItem_Paste2.Click += new System.EventHandler(this.ToolStripMenuItem_Paste2_Click);
             // 
-            // timerLastestVersionCheck
+            // timerLatestVersionCheck
             // 
-            this.timerLastestVersionCheck.Interval = 2000;
-            this.timerLastestVersionCheck.Tick += new System.EventHandler(this.timerLastestVersionCheck_Tick);
+            this.timerLatestVersionCheck.Interval = 2000;
+            this.timerLatestVersionCheck.Tick += new System.EventHandler(this.timerLatestVersionCheck_Tick);
             // 
             // timerStartup
             // 
@@ -1310,7 +1310,7 @@ namespace JukeDoX.Forms
         public System.Windows.Forms.Timer timerWaitPlay;
         private System.Windows.Forms.ContextMenuStrip contextMenuStripForm;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_Paste2;
-        private System.Windows.Forms.Timer timerLastestVersionCheck;
+        private System.Windows.Forms.Timer timerLatestVersionCheck;
         private System.Windows.Forms.Timer timerStartup;
         private System.Windows.Forms.Timer timerTrialFinish;
         private System.Windows.Forms.PictureBox pictureBox1;

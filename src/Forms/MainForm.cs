@@ -118,7 +118,7 @@ namespace JukeDoX.Forms
         {
             timerDongle.Start();
             timerStartup.Start();
-            timerLastestVersionCheck.Start();
+            timerLatestVersionCheck.Start();
             // The handler removes itself, so the licence and startup timers start on the first
             // idle only.
             System.Windows.Forms.Application.Idle -= Application_Idle;
@@ -693,7 +693,7 @@ namespace JukeDoX.Forms
 
                 baseForm.processingForm.Owner = this;
                 baseForm.processingForm.parentPoint = new Point(Left, Top);
-                baseForm.processingForm.mode = ProcessingMode.fileopen;
+                baseForm.processingForm.mode = ProcessingMode.FileOpen;
                 // ShowDialog blocks until processing ends or is cancelled. On cancel the worker
                 // thread is killed, and the UI keeps pumping messages until that thread has exited
                 // before the partial list is read.
@@ -794,9 +794,9 @@ namespace JukeDoX.Forms
                 }
                 // An empty Title core property falls back to the file name without its path
                 // (GetFileName(1)); GetFileName(0) gives the full path.
-                if (openxml.GetCoreFilePropaties(OpenXMLControl.Title).Length > 0)
+                if (openxml.GetCoreFileProperties(OpenXMLControl.Title).Length > 0)
                 {
-                    playing.Title                   = openxml.GetCoreFilePropaties(OpenXMLControl.Title);
+                    playing.Title                   = openxml.GetCoreFileProperties(OpenXMLControl.Title);
                 }
                 else
                 {
@@ -805,15 +805,15 @@ namespace JukeDoX.Forms
 
                 // For Excel the paragraph count is the number of sheets, and for PowerPoint it is
                 // the number of slides. Any other type keeps its previous count.
-                if (openxml.fileType == (int)OfficeFileTypes.OFFICE_HODSTRING.Word)
+                if (openxml.fileType == (int)OpenXMLControl.FILE_TYPE.WORD)
                 {
                     playing.ParagraphCount          = openxml.GetParagraphCount();
                 }
-                else if (openxml.fileType == (int)OfficeFileTypes.OFFICE_HODSTRING.Excel)
+                else if (openxml.fileType == (int)OpenXMLControl.FILE_TYPE.EXCEL)
                 {
                     playing.ParagraphCount          = openxml.GetSheetCountExcel();
                 }
-                else if (openxml.fileType == (int)OfficeFileTypes.OFFICE_HODSTRING.PowerPoint)
+                else if (openxml.fileType == (int)OpenXMLControl.FILE_TYPE.POWERPOINT)
                 {
                     playing.ParagraphCount          = openxml.GetSlideCountPPT();
                 }
@@ -826,9 +826,9 @@ namespace JukeDoX.Forms
                 playing.FileName                    = openxml.GetFileName(1);
                 playing.FileNameWithPath            = openxml.GetFileName(0);
                 playing.FileNameExtension           = Path.GetExtension(openxml.GetFileName(1));
-                playing.Subject                     = openxml.GetCoreFilePropaties(OpenXMLControl.Subject);
-                playing.Creator                     = openxml.GetCoreFilePropaties(OpenXMLControl.Creator);
-                playing.Description                 = openxml.GetCoreFilePropaties(OpenXMLControl.Description);
+                playing.Subject                     = openxml.GetCoreFileProperties(OpenXMLControl.Subject);
+                playing.Creator                     = openxml.GetCoreFileProperties(OpenXMLControl.Creator);
+                playing.Description                 = openxml.GetCoreFileProperties(OpenXMLControl.Description);
                 playing.PlayMode                    = (int)TypeMode.wholeRead;
                 playing.nPlayingFlag                = (int)PlayStatus.Stop;
                 playing.nOldPosition                = -1;
@@ -911,7 +911,7 @@ namespace JukeDoX.Forms
         public void SetParagraphInformation(string str)
         {
             playing.Body = str;
-            playing.PlayMode = (int)TypeMode.paragraghRead;
+            playing.PlayMode = (int)TypeMode.paragraphRead;
             playing.nPlayingFlag = (int)PlayStatus.Stop;
 
             Encoding p_objEncord = Encoding.GetEncoding("unicode");

@@ -306,9 +306,9 @@ namespace JukeDoX.Forms
                     if (this.baseForm.mainForm.app_setting.app_readtitle)
                     {
                         // タイトル読み上げ
-                        if (xmlFile.GetCoreFilePropaties(OpenXMLControl.Title).Length > 0)
+                        if (xmlFile.GetCoreFileProperties(OpenXMLControl.Title).Length > 0)
                         {
-                            baseForm.textForm.richTextBoxMain.Text = xmlFile.GetCoreFilePropaties(OpenXMLControl.Title) + "\r\n\r\n" + mainText;
+                            baseForm.textForm.richTextBoxMain.Text = xmlFile.GetCoreFileProperties(OpenXMLControl.Title) + "\r\n\r\n" + mainText;
                         }
                         else
                         {
@@ -337,11 +337,11 @@ namespace JukeDoX.Forms
                     this.baseForm.textForm.buttonModifyText.Enabled = true;
 
                     // Title だけ編集している場合もあるので、ここで、タイトルだけ編集
-                    if (xmlFile.GetCoreFilePropaties(OpenXMLControl.Title).Length > 0)
+                    if (xmlFile.GetCoreFileProperties(OpenXMLControl.Title).Length > 0)
                     {
-                        if (myFileTitle != xmlFile.GetCoreFilePropaties(OpenXMLControl.Title))
+                        if (myFileTitle != xmlFile.GetCoreFileProperties(OpenXMLControl.Title))
                         {
-                            de.Value = xmlFile.GetCoreFilePropaties(OpenXMLControl.Title);
+                            de.Value = xmlFile.GetCoreFileProperties(OpenXMLControl.Title);
                             listFile.Items[selectedIndex] = de;
                         }
                     }

@@ -40,13 +40,13 @@ namespace JukeDoX.Forms
             {
                 if (ox.fileType != -1 && ox.OpenPackageCheck())
                 {
-                    AddItem("タイトル", ox.GetCoreFilePropaties(OpenXMLControl.Title));
-                    AddItem("件名", ox.GetCoreFilePropaties(OpenXMLControl.Subject));
-                    AddItem("作成者", ox.GetCoreFilePropaties(OpenXMLControl.Creator));
-                    AddItem("キーワード", ox.GetCoreFilePropaties(OpenXMLControl.Keywords));
-                    AddItem("分類", ox.GetCoreFilePropaties(OpenXMLControl.Category));
-                    AddItem("状態", ox.GetCoreFilePropaties(OpenXMLControl.ContentStatus));
-                    AddItem("コメント", ox.GetCoreFilePropaties(OpenXMLControl.Description));
+                    AddItem("タイトル", ox.GetCoreFileProperties(OpenXMLControl.Title));
+                    AddItem("件名", ox.GetCoreFileProperties(OpenXMLControl.Subject));
+                    AddItem("作成者", ox.GetCoreFileProperties(OpenXMLControl.Creator));
+                    AddItem("キーワード", ox.GetCoreFileProperties(OpenXMLControl.Keywords));
+                    AddItem("分類", ox.GetCoreFileProperties(OpenXMLControl.Category));
+                    AddItem("状態", ox.GetCoreFileProperties(OpenXMLControl.ContentStatus));
+                    AddItem("コメント", ox.GetCoreFileProperties(OpenXMLControl.Description));
                 }
             }
         }

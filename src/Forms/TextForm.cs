@@ -314,13 +314,13 @@ namespace JukeDoX.Forms
                 // データの取得
                 if (ox.OpenPackageCheck() == true)
                 {
-                    f.textBoxTitle.Text = ox.GetCoreFilePropaties(OpenXMLControl.Title);
-                    f.textBoxSubject.Text = ox.GetCoreFilePropaties(OpenXMLControl.Subject);
-                    f.textBoxCreator.Text = ox.GetCoreFilePropaties(OpenXMLControl.Creator);
-                    f.textBoxKeywords.Text = ox.GetCoreFilePropaties(OpenXMLControl.Keywords);
-                    f.textBoxCategory.Text = ox.GetCoreFilePropaties(OpenXMLControl.Category);
-                    f.textBoxStatus.Text = ox.GetCoreFilePropaties(OpenXMLControl.ContentStatus);
-                    f.textBoxDescription.Text = ox.GetCoreFilePropaties(OpenXMLControl.Description);
+                    f.textBoxTitle.Text = ox.GetCoreFileProperties(OpenXMLControl.Title);
+                    f.textBoxSubject.Text = ox.GetCoreFileProperties(OpenXMLControl.Subject);
+                    f.textBoxCreator.Text = ox.GetCoreFileProperties(OpenXMLControl.Creator);
+                    f.textBoxKeywords.Text = ox.GetCoreFileProperties(OpenXMLControl.Keywords);
+                    f.textBoxCategory.Text = ox.GetCoreFileProperties(OpenXMLControl.Category);
+                    f.textBoxStatus.Text = ox.GetCoreFileProperties(OpenXMLControl.ContentStatus);
+                    f.textBoxDescription.Text = ox.GetCoreFileProperties(OpenXMLControl.Description);
                 }
 
                 ArrayList array = ox.GetDocPartArray();

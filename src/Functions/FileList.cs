@@ -91,9 +91,9 @@ namespace JukeDoX.Functions
         {
             using (OpenXMLControl ox = new OpenXMLControl(path))
             {
-                if (ox.OpenPackageCheck() && ox.GetCoreFilePropaties(OpenXMLControl.Title).Length > 0)
+                if (ox.OpenPackageCheck() && ox.GetCoreFileProperties(OpenXMLControl.Title).Length > 0)
                 {
-                    return ox.GetCoreFilePropaties(OpenXMLControl.Title);
+                    return ox.GetCoreFileProperties(OpenXMLControl.Title);
                 }
             }
             return Path.GetFileName(path);

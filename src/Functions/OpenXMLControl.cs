@@ -15,28 +15,21 @@ using D = DocumentFormat.OpenXml.Drawing;
 namespace JukeDoX.Functions
 {
     /// <summary>
-    /// Office ファイルの種別。OpenXMLControl.fileType の値 (それ以外のファイルは -1)。
-    /// </summary>
-    public class OfficeFileTypes
-    {
-        public enum OFFICE_HODSTRING { Word = 0, Excel = 1, PowerPoint = 2 }
-    }
-
-    /// <summary>
     /// Word / Excel / PowerPoint (Open XML) ファイルの読み取りと、Word ファイルの更新。
     /// 内容はコンストラクタで読み込み、パッケージはその場で閉じる。MainForm は using を抜けた後も
     /// このオブジェクトを使い、編集ダイアログはこのオブジェクトが生きている間に同じファイルへ書き込むため。
     /// </summary>
     public class OpenXMLControl : IDisposable
     {
+        // Office ファイルの種別。fileType の値 (それ以外のファイルは -1)
         public enum FILE_TYPE
         {
-            WORD = OfficeFileTypes.OFFICE_HODSTRING.Word,
-            EXCEL = OfficeFileTypes.OFFICE_HODSTRING.Excel,
-            POWERPOINT = OfficeFileTypes.OFFICE_HODSTRING.PowerPoint
+            WORD = 0,
+            EXCEL = 1,
+            POWERPOINT = 2
         }
 
-        // GetCoreFilePropaties のキー
+        // GetCoreFileProperties のキー
         public const string Title = "Title";
         public const string Subject = "Subject";
         public const string Creator = "Creator";
@@ -114,7 +107,7 @@ namespace JukeDoX.Functions
             return opened;
         }
 
-        public string GetCoreFilePropaties(string key)
+        public string GetCoreFileProperties(string key)
         {
             return properties[key];
         }

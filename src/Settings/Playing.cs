@@ -66,7 +66,7 @@ namespace JukeDoX.Settings
     public enum PlayStatus { Stop = 0, Playing = 1, Pause = 2 }
 
     // 全体読み上げ／見出し読み上げ (Playing.PlayMode)
-    public enum TypeMode { wholeRead = 0, paragraghRead = 1 }
+    public enum TypeMode { wholeRead = 0, paragraphRead = 1 }
 
     public enum CursorType { Standard = 0, Wait = 1 }
 
@@ -80,7 +80,7 @@ namespace JukeDoX.Settings
     // ProcessingForm.mode
     public class ProcessingMode
     {
-        public const int fileopen = 0;
+        public const int FileOpen = 0;
         public const int Playing = 1;
         public const int Generate = 2;
     }
