@@ -69,7 +69,7 @@ namespace JukeDoX.Forms
                 // EM_SETSCROLLPOS (WM_USER + 222)
                 User32.SendEmSetScrollPosMessage(
                     baseForm.textForm.richTextBoxMain.Handle,
-                    0x0400 + 222,
+                    User32.EM_SETSCROLLPOS,
                     0,
                     out point);
             }
@@ -148,7 +148,7 @@ namespace JukeDoX.Forms
                 }
             }
 
-            // The wait cursor is reset to standard when message 0x8FF5 arrives in WndProc.
+            // The wait cursor is reset to standard when WM_SPEECH_START arrives in WndProc.
             CursorChange((int)CursorType.Wait);
 
             if (voice_setting.so_sapi == true)
@@ -271,14 +271,14 @@ namespace JukeDoX.Forms
                 progressBarTime.Value = progressBarTime.Maximum;
 
                 // A played selection stops, and with looping on restarts the same text at its
-                // stored position with mode 2, never advancing the playlist.
+                // stored position with PlayMode.Loop, never advancing the playlist.
                 if (playing.bPlaySelected == true)
                 {
                     buttonStop.PerformClick();
 
                     if (playing.bPlaySelectedLoop == true)
                     {
-                        VoiceOutput(playing.playText, 0, playing.nProcessingTextPosition, 2);
+                        VoiceOutput(playing.playText, 0, playing.nProcessingTextPosition, PlayMode.Loop);
                     }
                 }
                 else if (app_setting.app_repeat == (int)RepeatMode.One)
@@ -543,7 +543,7 @@ namespace JukeDoX.Forms
             {
                 // Speech-end notification: a pending pause is cleared, and a WParam of 0 tells the
                 // voice class speaking is complete.
-                case 0x8FF0:
+                case Defines.Message.WM_SPEECH_DONE:
 
                     if (playing.nPlayingFlag == (int)PlayStatus.Pause)
                     {
@@ -562,7 +562,7 @@ namespace JukeDoX.Forms
                     break;
 
                 // Signal that loading finished, so a wait cursor is restored.
-                case 0x8FF5:
+                case Defines.Message.WM_SPEECH_START:
 
                     if (cursorType == (int)CursorType.Wait)
                     {

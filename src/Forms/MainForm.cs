@@ -231,7 +231,7 @@ namespace JukeDoX.Forms
 
             timerStartup.Stop();
 
-            if (app_setting.app_window == 0)
+            if (app_setting.app_window == (int)WindowType.HalfWindow)
             {
                 Func.OpenPlayList(listBoxFile, 0, "");
             }
@@ -257,7 +257,7 @@ namespace JukeDoX.Forms
             }
 
             //シャッフルしているか
-            if (app_setting.app_shuffle == 1)
+            if (app_setting.app_shuffle == (int)ShuffleMode.Shuffle)
             {
                 baseForm.playListForm.MakeShuffleTable();
             }
@@ -309,15 +309,16 @@ namespace JukeDoX.Forms
         //リピートボタンの表示切り替えメソッド
         private void ImageChangeRepeat()
         {
-            // app_repeat 1 repeats one item and 2 repeats all; any other value is shown as off.
-            if (app_setting.app_repeat == 1)
+            // RepeatMode.One repeats one item and RepeatMode.All repeats all; any other value is
+            // shown as off.
+            if (app_setting.app_repeat == (int)RepeatMode.One)
             {
                 buttonRepeat.Image = Resources.ImageRepeat1;
                 ToolStripMenuItem_RepeatOff.Checked = false;
                 ToolStripMenuItem_RepeatOne.Checked = true;
                 ToolStripMenuItem_RepeatAll.Checked = false;
             }
-            else if (app_setting.app_repeat == 2)
+            else if (app_setting.app_repeat == (int)RepeatMode.All)
             {
                 buttonRepeat.Image = Resources.ImageRepeatAll;
                 ToolStripMenuItem_RepeatOff.Checked = false;
@@ -336,7 +337,7 @@ namespace JukeDoX.Forms
         //シャッフルボタンの表示切り替えメソッド
         private void ImageChangeShuffle()
         {
-            if (app_setting.app_shuffle == 1)
+            if (app_setting.app_shuffle == (int)ShuffleMode.Shuffle)
             {
                 buttonShuffle.Image = Resources.ImageShuffleOn;
                 ToolStripMenuItem_ShuffleOff.Checked = false;
@@ -379,8 +380,8 @@ namespace JukeDoX.Forms
         public void VoiceOutput(string str,int pos,int textPos,int selection)
         {
            // selection 0 reads the whole text from the start and keeps textPos as the caret to
-           // restore; 1 reads the selection once and stops; any higher value keeps reading while a
-           // selection continues.
+           // restore; PlayMode.Normal reads the selection once and stops; any higher value, such as
+           // PlayMode.Loop, keeps reading while a selection continues.
            if (selection > 0)
            {
                //選択範囲読み上げの場合
@@ -393,7 +394,7 @@ namespace JukeDoX.Forms
                playing.nSelectionStart = 0;
 
                playing.bPlaySelected = true;
-               if(selection == 1)
+               if(selection == PlayMode.Normal)
                {
                    //選択範囲を読み上げてストップ
                    playing.bPlaySelectedLoop = false;
@@ -591,7 +592,7 @@ namespace JukeDoX.Forms
             // including several files, goes through FileOpen.
             if (p_arrFile.Length == 1 && Path.GetExtension(p_arrFile[0]) == ".jpl")
             {
-                if (app_setting.app_window == 0)
+                if (app_setting.app_window == (int)WindowType.HalfWindow)
                 {
                     Func.OpenPlayList(listBoxFile, 2, p_arrFile[0]);
                 }
@@ -656,7 +657,7 @@ namespace JukeDoX.Forms
         public void FileOpen(string[] files)
         {
             ListBox p_ListTemp;
-            if (app_setting.app_window == 0)
+            if (app_setting.app_window == (int)WindowType.HalfWindow)
             {
                 p_ListTemp = listBoxFile;
             }
@@ -720,7 +721,7 @@ namespace JukeDoX.Forms
                 }
 
                 //シャッフルしているか
-                if (app_setting.app_shuffle == 1)
+                if (app_setting.app_shuffle == (int)ShuffleMode.Shuffle)
                 {
                     baseForm.playListForm.MakeShuffleTable();
                 }
@@ -858,7 +859,7 @@ namespace JukeDoX.Forms
                 playing.nProcessingTextSize           = p_objEncord.GetByteCount(playing.Body);
             }
 
-            if (app_setting.app_window == 0)
+            if (app_setting.app_window == (int)WindowType.HalfWindow)
             {
                 textBoxTitle.Text = playing.Title;
                 textBoxParagraphName.Text = playing.ParagraphName;
@@ -887,7 +888,7 @@ namespace JukeDoX.Forms
             playing.Clear();
 
             //変数
-            if (app_setting.app_window == 0)
+            if (app_setting.app_window == (int)WindowType.HalfWindow)
             {
                 textBoxTitle.Text = "";
                 textBoxParagraphName.Text = "";
