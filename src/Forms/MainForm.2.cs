@@ -84,7 +84,7 @@ namespace JukeDoX.Forms
                     if ((int)baseForm.playListForm.shuffleList[i] == lbox.SelectedIndex)
                     {
                         baseForm.playListForm.shufflePlayIndex = i;
-                        break; ;
+                        break;
                     }
                 }
             }
@@ -389,7 +389,6 @@ namespace JukeDoX.Forms
                 {
                     Point posScroll = baseForm.textForm.richTextBoxMain.ScrollPos;
 
-                    int tempY = posScroll.Y;
                     int tempDif = pt.Y - (baseForm.textForm.richTextBoxMain.Height / 2 - 10 * (int)baseForm.textForm.richTextBoxMain.ZoomFactor);
 
                     posScroll.Y += tempDif;
