@@ -504,15 +504,15 @@ namespace JukeDoX.Forms
             // The percent is taken in whole steps first. E.g. click x 150 on a 300-wide bar gives
             // 50, then 50 * Maximum / 100 for progress and 50 * Body.Length / 100 for the
             // character offset.
-            int tempPos = (point.X * 100 / progressBarTime.Width) * progressBarTime.Maximum / 100;
-            int tempPos2 = (point.X * 100 / progressBarTime.Width) * playing.Body.Length / 100;
+            int progressPos = (point.X * 100 / progressBarTime.Width) * progressBarTime.Maximum / 100;
+            int textPos = (point.X * 100 / progressBarTime.Width) * playing.Body.Length / 100;
 
             tempText = playing.Body;
 
             // Current speech is stopped before speech restarts at the new position.
             buttonStop.PerformClick();
 
-            playFreePosition(tempText, tempPos, tempPos2);
+            playFreePosition(tempText, progressPos, textPos);
         }
 
         /// <summary>
@@ -523,13 +523,13 @@ namespace JukeDoX.Forms
         {
             string tempText = playing.Body;
 
-            int tempPos = textPos * 100 / playing.Body.Length;
+            int percent = textPos * 100 / playing.Body.Length;
 
-            int tempPos2 = progressBarTime.Maximum * tempPos / 100;
+            int progressPos = progressBarTime.Maximum * percent / 100;
 
             buttonStop.PerformClick();
 
-            playFreePosition(tempText, tempPos2, textPos);
+            playFreePosition(tempText, progressPos, textPos);
         }
 
         /// <summary>

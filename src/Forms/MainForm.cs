@@ -86,10 +86,10 @@ namespace JukeDoX.Forms
             }
 
             //前バージョンデータ引き継ぎ
-            System.Configuration.Configuration p_certificatio = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
+            System.Configuration.Configuration p_objConfig = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
             // Settings are upgraded only when no user config file exists yet, which is the first
             // run of this build. After that the file exists and the upgrade is skipped.
-            if (!System.IO.File.Exists(p_certificatio.FilePath))
+            if (!System.IO.File.Exists(p_objConfig.FilePath))
             {
                 Properties.Settings.Default.Upgrade();
             }
@@ -428,31 +428,31 @@ namespace JukeDoX.Forms
             // -1 marks that no position has been recorded yet for the new text.
             playing.nOldPosition = -1;    //旧ポジション記録用の初期化バリューセット
 
-            int k = 0;
-            System.Collections.ArrayList ar = vc.SplitSentence(playing.playText);
-            vc.split_str = new String[ar.Count];
+            int startIndex = 0;
+            System.Collections.ArrayList sentences = vc.SplitSentence(playing.playText);
+            vc.split_str = new String[sentences.Count];
             int total = 0;
-            for (int i = 0; i < ar.Count; i++)
+            for (int i = 0; i < sentences.Count; i++)
             {
-                vc.split_str[i] = ar[i].ToString();
+                vc.split_str[i] = sentences[i].ToString();
                 // Only a whole-document read with a nonzero start offset searches for a starting
                 // sentence; the first sentence whose running length passes textPos becomes the one
                 // reading resumes from.
                 if (textPos > 0 && total <= textPos && selection == 0)
                 {
-                    total = total + ar[i].ToString().Length;
+                    total = total + sentences[i].ToString().Length;
                     // Example: sentences of 10, 8 and 12 characters with textPos 15 give running
-                    // totals 10 and 18, so k becomes 1, the second sentence. Once the running
+                    // totals 10 and 18, so startIndex becomes 1, the second sentence. Once the running
                     // total passes textPos the search stops, also when that is the first sentence.
                     if (total > textPos)
                     {
-                        k = i;
+                        startIndex = i;
                     }
                 }
             }
-            // Reading always starts at sentence k; a selection or a start offset of 0 leaves k at
-            // 0.
-            vc.readingPosition = k;
+            // Reading always starts at sentence startIndex; a selection or a start offset of 0
+            // leaves startIndex at 0.
+            vc.readingPosition = startIndex;
 
             // The sentence split and readingPosition must be set before Start, since Start reads
             // from them.
@@ -667,7 +667,7 @@ namespace JukeDoX.Forms
             }
             // The item count before the add is kept so the first newly added entry can be selected
             // afterwards.
-            int p_iStringCount = p_ListTemp.Items.Count;
+            int p_iOldItemCount = p_ListTemp.Items.Count;
 
             using (FileList flist = new FileList(files))
             {
@@ -711,13 +711,13 @@ namespace JukeDoX.Forms
                 SetFormEnabled(true, this);
                 
                 //リストボックスアイテムの再セット
-                int p_iStringCount2 = 0;
+                int p_iAddedCount = 0;
                 // Only entries that FileList returns are appended; the existing items are left in
                 // place.
                 foreach (DictionaryEntry ent2 in flist.GetList())
                 {
                     p_ListTemp.Items.Add(ent2);
-                    p_iStringCount2++;
+                    p_iAddedCount++;
                 }
 
                 //シャッフルしているか
@@ -730,10 +730,10 @@ namespace JukeDoX.Forms
                 {
                     // When nothing is playing and something was added, the first new entry is
                     // selected, at the index equal to the old count.
-                    if (p_iStringCount2 > 0)
+                    if (p_iAddedCount > 0)
                     {
                         p_ListTemp.SelectedItems.Clear();
-                        p_ListTemp.SelectedIndex = p_iStringCount;
+                        p_ListTemp.SelectedIndex = p_iOldItemCount;
                     }
                 }
             }
@@ -756,7 +756,7 @@ namespace JukeDoX.Forms
                 //全角チェック
                 char[] p_chrTemp = fileName.ToCharArray();
                 int p_iMargin = 60;//残りの表示バイト数
-                int t = p_chrTemp.Length;
+                int p_iCutLength = p_chrTemp.Length;
                 for(int i = 0;i<p_chrTemp.Length;i++)
                 {
                     if (Func.IsZenkaku((p_chrTemp[i]).ToString()))
@@ -772,11 +772,11 @@ namespace JukeDoX.Forms
                     // the loop always breaks before it reaches the end.
                     if (p_iMargin <= 0)
                     {
-                        t = i;
+                        p_iCutLength = i;
                         break;
                     }
                 }
-                fileName = (fileName).Substring(0, t) + "...";
+                fileName = fileName.Substring(0, p_iCutLength) + "...";
             }
             baseForm.processingForm.labelMain.Text = fileName;
         }
@@ -834,10 +834,10 @@ namespace JukeDoX.Forms
                 playing.nPlayingFlag                = (int)PlayStatus.Stop;
                 playing.nOldPosition                = -1;
 
-                Encoding p_objEncord = Encoding.GetEncoding("unicode");
-                progressBarTime.Maximum             = p_objEncord.GetByteCount(playing.Body);
+                Encoding p_objEncoding = Encoding.GetEncoding("unicode");
+                progressBarTime.Maximum             = p_objEncoding.GetByteCount(playing.Body);
                 progressBarTime.Value               = 0;
-                playing.nProcessingTextSize           = p_objEncord.GetByteCount(playing.Body);
+                playing.nProcessingTextSize           = p_objEncoding.GetByteCount(playing.Body);
 
             }
             else
@@ -853,10 +853,10 @@ namespace JukeDoX.Forms
                 playing.ParagraphName               = "";
                 playing.nOldPosition                  = -1;
 
-                Encoding p_objEncord = Encoding.GetEncoding("unicode");
-                progressBarTime.Maximum             = p_objEncord.GetByteCount(playing.Body);
+                Encoding p_objEncoding = Encoding.GetEncoding("unicode");
+                progressBarTime.Maximum             = p_objEncoding.GetByteCount(playing.Body);
                 progressBarTime.Value               = 0;
-                playing.nProcessingTextSize           = p_objEncord.GetByteCount(playing.Body);
+                playing.nProcessingTextSize           = p_objEncoding.GetByteCount(playing.Body);
             }
 
             if (app_setting.app_window == (int)WindowType.HalfWindow)
@@ -915,10 +915,10 @@ namespace JukeDoX.Forms
             playing.PlayMode = (int)TypeMode.paragraphRead;
             playing.nPlayingFlag = (int)PlayStatus.Stop;
 
-            Encoding p_objEncord = Encoding.GetEncoding("unicode");
-            progressBarTime.Maximum = p_objEncord.GetByteCount(playing.Body);
+            Encoding p_objEncoding = Encoding.GetEncoding("unicode");
+            progressBarTime.Maximum = p_objEncoding.GetByteCount(playing.Body);
             progressBarTime.Value = 0;
-            playing.nProcessingTextSize = p_objEncord.GetByteCount(playing.Body);
+            playing.nProcessingTextSize = p_objEncoding.GetByteCount(playing.Body);
             textBoxParagraphName.Text = playing.ParagraphName;
             // ParagraphIndex is zero-based, so the label shows it plus one. SetMainInformation
             // shows the raw 0 instead.
