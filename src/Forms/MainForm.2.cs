@@ -242,7 +242,7 @@ namespace JukeDoX.Forms
         }
 
         /// <summary>
-        /// 現在まで読んだテキストの文字列数(ANSI)
+        /// 現在まで読んだテキストの文字数
         /// </summary>
         /// <returns></returns>
         private int GetReadTextSizeW()
