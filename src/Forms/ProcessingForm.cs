@@ -4,19 +4,12 @@ using System.Drawing;
 using System.Threading;
 using System.ComponentModel;
 
+using JukeDoX.Settings;
+
 namespace JukeDoX.Forms
 {
 	public class ProcessingForm : System.Windows.Forms.Form
 	{
-		/// <summary>
-		/// These ids lie in the WM_APP range (0x8000 to 0xBFFF). The worker must post the same
-		/// values.
-		/// </summary>
-		private const int WM_REC_START = 0x8FF2;
-		private const int WM_REC_STOP_ERROR = 0x8FF3;
-		private const int WM_REC_STATE = 0x8FF4;
-		private const int WM_REC_START_SAPI = 0x8FF6;
-
 		private System.ComponentModel.IContainer components;
 		public System.Windows.Forms.Label labelMain;
 		private System.Windows.Forms.Timer timerFinish;
@@ -191,14 +184,14 @@ namespace JukeDoX.Forms
 
 			//==========================================
 			// Change Controls locate and UI string by mode
-			// mode0: Loading Files / Directorys
-			// mode1: Loading Files / Directorys
-			// mode2: Processing BGMInsarter
+			// ProcessingMode.FileOpen: Loading Files / Directories
+			// ProcessingMode.Playing: Loading before playing
+			// ProcessingMode.Generate: Generating sound files
 			//==========================================
 
 			switch(mode)
 			{
-				case 0:
+				case ProcessingMode.FileOpen:
 					this.Text = "読み込み中";
 					this.labelDescription.Text = "ファイル/フォルダを読み込み中です...";
 					this.labelMain.Text = "";
@@ -209,7 +202,7 @@ namespace JukeDoX.Forms
 					this.labelPercentage.Visible = false;
 				break;
 
-				case 1:
+				case ProcessingMode.Playing:
 					this.Text = "読み込み中";
 					this.labelDescription.Text = "読み込み中です...";
 					this.labelMain.Text = "";
@@ -219,7 +212,7 @@ namespace JukeDoX.Forms
 					this.labelPercentage.Visible = false;
 				break;
 
-				case 2:
+				case ProcessingMode.Generate:
 					this.Text = "ファイル生成中...";
 					this.labelDescription.Text = "";
 					this.labelMain.Text = "残りおよそ   秒";
@@ -261,12 +254,12 @@ namespace JukeDoX.Forms
 			switch (m.Msg)
 			{
 				// mainForm must be set before the worker posts any of these messages.
-				case WM_REC_START:
+				case Defines.Message.WM_WAVEFILE_DONE:
 
 					mainForm.bRecFlag = false;
 
 					break;
-				case WM_REC_STOP_ERROR:
+				case Defines.Message.WM_WAVEFILE_FAIL:
 
 					MessageBox.Show(this, "ファイル生成に失敗しました", "生成失敗", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
@@ -274,7 +267,7 @@ namespace JukeDoX.Forms
 					mainForm.bRecFlag = false;
 
 					break;
-				case WM_REC_STATE:
+				case Defines.Message.WM_WAVEFILE_PROGRESS:
 					// Progress that arrives while the form is hidden is dropped and does not
 					// update oldPercentage.
 					if (this.Visible)
@@ -338,7 +331,7 @@ namespace JukeDoX.Forms
 					}
 					break;
 
-				case WM_REC_START_SAPI:
+				case Defines.Message.WM_WAVEFILE_DONE_SAPI:
 
 					mainForm.bRecFlagSAPI = false;
 					
