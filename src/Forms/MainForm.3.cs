@@ -84,14 +84,14 @@ namespace JukeDoX.Forms {
         }
 
         private void ToolStripMenuItem_RecFile_Click(object sender, System.EventArgs e) {
-            // When app_window is 0 the playlist controls sit on this form. Otherwise the separate
+            // When app_window is HalfWindow the playlist controls sit on this form. Otherwise the separate
             // playlist form owns them and does the recording.
-            if (app_setting.app_window == 0) { buttonRecFile.PerformClick(); }
+            if (app_setting.app_window == (int)WindowType.HalfWindow) { buttonRecFile.PerformClick(); }
             else { baseForm.playListForm.PerformRecFile(); }
         }
 
         private void ToolStripMenuItem_RecParagraph_Click(object sender, System.EventArgs e) {
-            if (app_setting.app_window == 0) { buttonRecParagraph.PerformClick(); }
+            if (app_setting.app_window == (int)WindowType.HalfWindow) { buttonRecParagraph.PerformClick(); }
             else { baseForm.playListForm.PerformRecParagraph(); }
         }
 
@@ -106,14 +106,14 @@ namespace JukeDoX.Forms {
         /// <summary>
         /// 他のウィンドウにフォーカスを移動させます
         /// </summary>
-        /// <param name="num">0:Next 1:Prev 2:Settings 3:User 4:Prop 5:Main</param>
-        public void ChangeWindowFocus(int num) {
-            // Each case tries the forms in a fixed rotation starting at the requested one and
+        /// <param name="currentWindow">フォーカスのあるウィンドウ (BaseForm.WINDOW_NO)。その次のウィンドウへ移る</param>
+        public void ChangeWindowFocus(int currentWindow) {
+            // Each case tries the forms in a fixed rotation starting after the current one and
             // focuses the first visible form. If none is visible, focus stays where it was.
-            switch (num) {
-                // "Next" never falls back to this form, so with only the main form visible nothing
-                // changes.
-                case 0:	// Next
+            switch (currentWindow) {
+                // From the main form the rotation never comes back to this form, so with only the
+                // main form visible nothing changes.
+                case (int)BaseForm.WINDOW_NO.FORM_MAIN:
                     // プレイリスト -> 音声編集 -> 詳細設定 -> 単語登録 -> プロパティ -> メイン
                     // プレイリスト
                     if (baseForm.playListForm.Visible) { baseForm.playListForm.Focus(); return; }
@@ -122,8 +122,8 @@ namespace JukeDoX.Forms {
                     if (baseForm.userDicForm.Visible) { baseForm.userDicForm.Focus(); return; }
                     if (baseForm.propForm.Visible) { baseForm.propForm.Focus(); return; }
                     break;
-                case 1:	// Prev
-                    // プレイリスト <- 音声編集 <- 詳細設定 <- 単語登録 <- プロパティ <- メイン
+                case (int)BaseForm.WINDOW_NO.FORM_PLAYLIST:
+                    // プレイリスト -> 音声編集 -> 詳細設定 -> 単語登録 -> プロパティ -> メイン
                     // 音声編集
                     if (baseForm.textForm.Visible) { baseForm.textForm.Focus(); return; }
                     if (baseForm.settingsForm.Visible) { baseForm.settingsForm.Focus(); return; }
@@ -131,7 +131,7 @@ namespace JukeDoX.Forms {
                     if (baseForm.propForm.Visible) { baseForm.propForm.Focus(); return; }
                     if (this.Visible) { this.Focus(); return; }
                     break;
-                case 2:	// Settings
+                case (int)BaseForm.WINDOW_NO.FORM_TEXT:
                     // プレイリスト <- 音声編集 -> 詳細設定 -> 単語登録 -> プロパティ -> メイン
                     // 詳細設定
                     if (baseForm.settingsForm.Visible) { baseForm.settingsForm.Focus(); return; }
@@ -140,7 +140,7 @@ namespace JukeDoX.Forms {
                     if (this.Visible) { this.Focus(); return; }
                     if (baseForm.playListForm.Visible) { baseForm.playListForm.Focus(); return; }
                     break;
-                case 3:	// User
+                case (int)BaseForm.WINDOW_NO.FORM_SETTINGS:
                     // プレイリスト -> 音声編集 -> 詳細設定 -> 単語登録 <- プロパティ -> メイン
                     // 単語登録
                     if (baseForm.userDicForm.Visible) { baseForm.userDicForm.Focus(); return; }
@@ -149,7 +149,7 @@ namespace JukeDoX.Forms {
                     if (baseForm.playListForm.Visible) { baseForm.playListForm.Focus(); return; }
                     if (baseForm.textForm.Visible) { baseForm.textForm.Focus(); return; }
                     break;
-                case 4:	// Prop
+                case (int)BaseForm.WINDOW_NO.FORM_USERDIC:
                     // プレイリスト -> 音声編集 -> 詳細設定 -> 単語登録 -> プロパティ <- メイン
                     // プロパティ
                     if (baseForm.propForm.Visible) { baseForm.propForm.Focus(); return; }
@@ -158,7 +158,7 @@ namespace JukeDoX.Forms {
                     if (baseForm.textForm.Visible) { baseForm.textForm.Focus(); return; }
                     if (baseForm.settingsForm.Visible) { baseForm.settingsForm.Focus(); return; }
                     break;
-                case 5:	// Main
+                case (int)BaseForm.WINDOW_NO.FORM_PROPERTY:
                     // プレイリスト -> 音声編集 -> 詳細設定 -> 単語登録 -> プロパティ -> メイン
                     // メイン
                     if (this.Visible) { this.Focus(); return; }
@@ -224,7 +224,7 @@ namespace JukeDoX.Forms {
                     Process.Start(@".\JukeDoX.chm");
                     break;
                 case Keys.F6:
-                    ChangeWindowFocus(0);
+                    ChangeWindowFocus((int)BaseForm.WINDOW_NO.FORM_MAIN);
                     break;
             }
         }
@@ -266,28 +266,28 @@ namespace JukeDoX.Forms {
         private void ToolStripMenuItem_RepeatOff_Click(object sender, System.EventArgs e) {
             // Repeat and shuffle exclude each other. Every menu choice first turns the other mode
             // off, then sets its own.
-            ShuffleSetting(0);
-            RepeatSetting(0);
+            ShuffleSetting((int)ShuffleMode.Normal);
+            RepeatSetting((int)RepeatMode.Normal);
         }
 
         private void ToolStripMenuItem_RepeatOne_Click(object sender, System.EventArgs e) {
-            ShuffleSetting(0);
-            RepeatSetting(1);
+            ShuffleSetting((int)ShuffleMode.Normal);
+            RepeatSetting((int)RepeatMode.One);
         }
 
         private void ToolStripMenuItem_RepeatAll_Click(object sender, System.EventArgs e) {
-            ShuffleSetting(0);
-            RepeatSetting(2);
+            ShuffleSetting((int)ShuffleMode.Normal);
+            RepeatSetting((int)RepeatMode.All);
         }
 
         private void ToolStripMenuItem_ShuffleOff_Click(object sender, System.EventArgs e) {
-            RepeatSetting(0);
-            ShuffleSetting(0);
+            RepeatSetting((int)RepeatMode.Normal);
+            ShuffleSetting((int)ShuffleMode.Normal);
         }
 
         private void ToolStripMenuItem_ShuffleOn_Click(object sender, System.EventArgs e) {
-            RepeatSetting(0);
-            ShuffleSetting(1);
+            RepeatSetting((int)RepeatMode.Normal);
+            ShuffleSetting((int)ShuffleMode.Shuffle);
             // The shuffle order is rebuilt each time shuffle is switched on, so it matches the
             // current playlist.
             baseForm.playListForm.MakeShuffleTable();
@@ -308,7 +308,7 @@ namespace JukeDoX.Forms {
 
             // The list boxes are taken from whichever form currently holds the playlist, as in the
             // record menu handlers.
-            if (app_setting.app_window == 0) {
+            if (app_setting.app_window == (int)WindowType.HalfWindow) {
                 listBoxFileTemp = listBoxFile;
                 listBoxParagraphTemp = listBoxParagraph;
             } else {
@@ -326,9 +326,9 @@ namespace JukeDoX.Forms {
             if (listBoxFileTemp.SelectedIndex >= 0) { ToolStripMenuItem_RecFile.Enabled = true; ToolStripMenuItem_SplitRec3.Enabled = true; }
             if (listBoxParagraphTemp.SelectedIndex >= 0) {
                 ToolStripMenuItem_RecParagraph.Enabled = true;  ToolStripMenuItem_SplitRec3.Enabled = true;
-                // Per-cell recording applies only to fileType 1, the word list, and needs a
+                // Per-cell recording applies only to fileType EXCEL, the word list, and needs a
                 // selected paragraph.
-                if (playing.fileType == 1) {    // 単語帳の場合
+                if (playing.fileType == (int)OpenXMLControl.FILE_TYPE.EXCEL) {    // 単語帳の場合
                     ToolStripMenuItem_RecPerCell2.Enabled = true;
                 }
             }
@@ -363,7 +363,7 @@ namespace JukeDoX.Forms {
         }
 
         private void ToolStripMenuItem_SplitRec_Click(object sender, System.EventArgs e) {
-            if (app_setting.app_window == 0) {
+            if (app_setting.app_window == (int)WindowType.HalfWindow) {
                 if (listBoxFile.SelectedIndex < 0) { return; }
 
                 RecBySplitString(listBoxFile);
@@ -440,8 +440,8 @@ namespace JukeDoX.Forms {
             if (strType == 1 && MSSPControl.IsVoiceMSSP(voice_setting.so_englishvoice)) { strType = 2; }
             // 録音中でも停止せず音声生成できるようにする
             vc.prFormHandle = pr.Handle;
-            vc.playStatus = 1;
-            vc.playMode = 1;
+            vc.playStatus = (int)PlayStatus.Playing;
+            vc.playMode = (int)VoiceControl.PlayMode.Sapi;
             vc.sapi.recMode = type + 1;
             ArrayList al_temp;
             al_temp = vc.SplitSentence(lpszText);
