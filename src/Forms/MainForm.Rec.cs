@@ -90,8 +90,8 @@ namespace JukeDoX.Forms
             using (OpenXMLControl xmlFile = new OpenXMLControl(playing.FileNameWithPath))
             {
                 if (index < 0) { text = xmlFile.GetDocPart(); }
-                else if (xmlFile.fileType == 0) { text = xmlFile.GetParagraphText(index); }
-                else if (xmlFile.fileType == 1) { text = xmlFile.GetSheetTextExcel(index); }
+                else if (xmlFile.fileType == (int)OpenXMLControl.FILE_TYPE.WORD) { text = xmlFile.GetParagraphText(index); }
+                else if (xmlFile.fileType == (int)OpenXMLControl.FILE_TYPE.EXCEL) { text = xmlFile.GetSheetTextExcel(index); }
                 else { text = xmlFile.GetSlideTextPPT(index); }
             }
             if (app_setting.app_delete_ruby)
@@ -185,7 +185,7 @@ namespace JukeDoX.Forms
         }
 
         /// <summary>
-        /// 録音ファイル(Key:保存先, Value:文章)を順に生成する。進捗ダイアログ(mode 2)がエンジンの進捗を表示し、
+        /// 録音ファイル(Key:保存先, Value:文章)を順に生成する。進捗ダイアログ(ProcessingMode.Generate)がエンジンの進捗を表示し、
         /// ダイアログが隠されたら(キャンセル)そこで止める。生成済みのファイルは残る。
         /// 呼び出し側でロックしたフォームは、終わったら元に戻す。
         /// </summary>
