@@ -443,14 +443,14 @@ namespace JukeDoX.Forms {
             vc.playStatus = (int)PlayStatus.Playing;
             vc.playMode = (int)VoiceControl.PlayMode.Sapi;
             vc.sapi.recMode = type + 1;
-            ArrayList al_temp;
-            al_temp = vc.SplitSentence(lpszText);
+            ArrayList al_sentences;
+            al_sentences = vc.SplitSentence(lpszText);
             if (type == 0) {
                 int i = 1;
-                foreach (string str in al_temp) { 
+                foreach (string str in al_sentences) { 
                     // Progress is based on the sentence index. For example, sentence 3 of 4 shows
                     // 75%.
-                    pr.progressBarPercentage.Value = i * 100 / al_temp.Count;
+                    pr.progressBarPercentage.Value = i * 100 / al_sentences.Count;
                     pr.labelPercentage.Text = pr.progressBarPercentage.Value + "%";
                     pr.Update();
 

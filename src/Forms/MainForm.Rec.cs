@@ -131,9 +131,9 @@ namespace JukeDoX.Forms
             // Files go into a subfolder named after the selected playlist file, with
             // invalid path characters turned into '_'.
             DictionaryEntry de_temp = (DictionaryEntry)files.Items[files.SelectedIndex];
-            string tempFoldarName = CreateFileNameWithoutExtension(de_temp.Key.ToString());
-            tempFoldarName = Func.ReplaceInvalidFileName(tempFoldarName, '_');
-            return CreateRecFolder(folderBrowserDialogRec.SelectedPath + @"\" + tempFoldarName);
+            string folderName = CreateFileNameWithoutExtension(de_temp.Key.ToString());
+            folderName = Func.ReplaceInvalidFileName(folderName, '_');
+            return CreateRecFolder(folderBrowserDialogRec.SelectedPath + @"\" + folderName);
         }
 
         /// <summary>
@@ -162,9 +162,9 @@ namespace JukeDoX.Forms
         {
             // The extension follows fmt_type: 0 gives ".wav" and 1 gives ".wma". Any other
             // value leaves no extension.
-            string filename = "";
-            if (save_setting.fmt_type == 0) { filename = ".wav"; }
-            else if (save_setting.fmt_type == 1) { filename = ".wma"; }
+            string extension = "";
+            if (save_setting.fmt_type == 0) { extension = ".wav"; }
+            else if (save_setting.fmt_type == 1) { extension = ".wma"; }
 
             ArrayList recFiles = new ArrayList();
             foreach (object text in texts)
@@ -178,7 +178,7 @@ namespace JukeDoX.Forms
                 filenameWord = filenameWord.Substring(0, Math.Min(8, filenameWord.Length));
                 filenameWord = Func.ReplaceInvalidFileName(filenameWord, '_');
 
-                string filenameFull = (recFiles.Count + 1).ToString() + "_" + filenameWord + filename;
+                string filenameFull = (recFiles.Count + 1).ToString() + "_" + filenameWord + extension;
                 recFiles.Add(new DictionaryEntry(saveFolder + @"\" + filenameFull, str));
             }
             return recFiles;
@@ -218,12 +218,12 @@ namespace JukeDoX.Forms
                     // reading restarts at position 0 before saving.
                     if (voice_setting.so_sapi)      // SAPIはファイル出力自体を分割して一部分ずつ出力する
                     {
-                        ArrayList al_temp;
-                        al_temp = vc.SplitSentence(str);
-                        vc.split_str = new string[al_temp.Count];
-                        for (int j = 0; j < al_temp.Count; j++)
+                        ArrayList al_sentences;
+                        al_sentences = vc.SplitSentence(str);
+                        vc.split_str = new string[al_sentences.Count];
+                        for (int j = 0; j < al_sentences.Count; j++)
                         {
-                            vc.split_str[j] = al_temp[j].ToString();
+                            vc.split_str[j] = al_sentences[j].ToString();
                         }
                         vc.readingPosition = 0;
                         vc.SaveToFile(file, save_setting.fmt_type, save_setting.fmt_bitrate, f_procForm.Handle);
