@@ -383,10 +383,10 @@ namespace JukeDoX.Forms {
 
                     // The separators are collected in the order of the check boxes. The period is
                     // added with a backslash, while the free-text entry is added exactly as typed.
-                    if (f_splitRec.checkBoxCR.Checked) { al_sep.Add("\n"); };		// 改行
-                    if (f_splitRec.checkBoxCommaJ.Checked) { al_sep.Add("、"); };
-                    if (f_splitRec.checkBoxPeriodJ.Checked) { al_sep.Add("。"); };
-                    if (f_splitRec.checkBoxComma.Checked) { al_sep.Add(","); };
+                    if (f_splitRec.checkBoxCR.Checked) { al_sep.Add("\n"); }		// 改行
+                    if (f_splitRec.checkBoxCommaJ.Checked) { al_sep.Add("、"); }
+                    if (f_splitRec.checkBoxPeriodJ.Checked) { al_sep.Add("。"); }
+                    if (f_splitRec.checkBoxComma.Checked) { al_sep.Add(","); }
                     if (f_splitRec.checkBoxPeriod.Checked) { 
                         al_sep.Add("\\."); }	
                     if (f_splitRec.checkBoxOther.Checked && f_splitRec.textBoxOther.Text != "") {

@@ -130,8 +130,7 @@ namespace JukeDoX.Forms
 
             // Files go into a subfolder named after the selected playlist file, with
             // invalid path characters turned into '_'.
-            DictionaryEntry de_temp = (DictionaryEntry)files.Items[files.SelectedIndex];
-            string folderName = CreateFileNameWithoutExtension(de_temp.Key.ToString());
+            string folderName = CreateFileNameWithoutExtension(((DictionaryEntry)files.Items[files.SelectedIndex]).Key.ToString());
             folderName = Func.ReplaceInvalidFileName(folderName, '_');
             return CreateRecFolder(folderBrowserDialogRec.SelectedPath + @"\" + folderName);
         }
