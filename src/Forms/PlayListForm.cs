@@ -5,6 +5,7 @@ using System.IO;
 using System.Windows.Forms;
 using JukeDoX.Functions;
 using JukeDoX.Functions.Win32API;
+using JukeDoX.Settings;
 using static JukeDoX.Settings.SystemMessage;
 
 namespace JukeDoX.Forms
@@ -143,9 +144,9 @@ namespace JukeDoX.Forms
             ListBox listFile;
             ListBox listParagraphe;
 
-            // When app_window is 0, the main form's lists are read and filled instead of this
+            // When app_window is HalfWindow, the main form's lists are read and filled instead of this
             // form's own lists.
-            if (baseForm.mainForm.app_setting.app_window == 0)
+            if (baseForm.mainForm.app_setting.app_window == (int)WindowType.HalfWindow)
             {
                 listFile = baseForm.mainForm.listBoxFile;
                 listParagraphe = baseForm.mainForm.listBoxParagraph;
@@ -168,7 +169,7 @@ namespace JukeDoX.Forms
 
             // Playback is stopped before the text is replaced. It is restarted at the end through
             // timerWaitPlay, not directly.
-            if (baseForm.mainForm.playing.nPlayingFlag > 0)
+            if (baseForm.mainForm.playing.nPlayingFlag > (int)PlayStatus.Stop)
             {
                 this.baseForm.mainForm.buttonStop.PerformClick();
                 bRestartPlaying = true;
@@ -226,7 +227,7 @@ namespace JukeDoX.Forms
                     }
 
                     // 下位の階層表示
-                    if (xmlFile.fileType == 0)
+                    if (xmlFile.fileType == (int)OpenXMLControl.FILE_TYPE.WORD)
                     {
                         if (xmlFile.GetParagraphList().Count > 0)
                         {
@@ -244,7 +245,7 @@ namespace JukeDoX.Forms
                             aListParagraph.Clear();
                         }
                     }
-                    else if (xmlFile.fileType == 1)
+                    else if (xmlFile.fileType == (int)OpenXMLControl.FILE_TYPE.EXCEL)
                     {
                         if (xmlFile.GetSheetListExcel().Count > 0)
                         {
@@ -262,7 +263,7 @@ namespace JukeDoX.Forms
                             aListSheetName.Clear();
                         }
                     }
-                    else if (xmlFile.fileType == 2)
+                    else if (xmlFile.fileType == (int)OpenXMLControl.FILE_TYPE.POWERPOINT)
                     {
                         ArrayList aListSlideName = new ArrayList();
                         aListSlideName = xmlFile.GetSlideListPPT();
@@ -325,7 +326,7 @@ namespace JukeDoX.Forms
                     this.baseForm.mainForm.playing.fileType = xmlFile.fileType;
                     this.baseForm.mainForm.openxml = xmlFile;
 
-                    if (xmlFile.fileType == 0)
+                    if (xmlFile.fileType == (int)OpenXMLControl.FILE_TYPE.WORD)
                     {
                         this.baseForm.textForm.buttonModifyDocx.Enabled = true;
                     }
@@ -485,7 +486,7 @@ namespace JukeDoX.Forms
 
             ListBox listParagraphe;
 
-            if (this.baseForm.mainForm.app_setting.app_window == 0)
+            if (this.baseForm.mainForm.app_setting.app_window == (int)WindowType.HalfWindow)
             {
                 listParagraphe = baseForm.mainForm.listBoxParagraph;
             }
@@ -498,7 +499,7 @@ namespace JukeDoX.Forms
 
             bool bRestartPlaying = false;
 
-            if (this.baseForm.mainForm.playing.nPlayingFlag > 0)
+            if (this.baseForm.mainForm.playing.nPlayingFlag > (int)PlayStatus.Stop)
             {
                 this.baseForm.mainForm.buttonStop.PerformClick();
                 bRestartPlaying = true;
@@ -512,18 +513,18 @@ namespace JukeDoX.Forms
                 string mainText = "";
 
                 // This opens playing.FileNameWithPath, not the entry selected in the file list. A
-                // fileType other than 0, 1 or 2 leaves mainText empty.
+                // fileType other than WORD, EXCEL or POWERPOINT leaves mainText empty.
                 using (OpenXMLControl xmlFile = new OpenXMLControl(this.baseForm.mainForm.playing.FileNameWithPath))
                 {
-                    if (xmlFile.fileType == 0)
+                    if (xmlFile.fileType == (int)OpenXMLControl.FILE_TYPE.WORD)
                     {
                         mainText = xmlFile.GetParagraphText(listParagraphe.SelectedIndices[i]);
                     }
-                    else if (xmlFile.fileType == 1)
+                    else if (xmlFile.fileType == (int)OpenXMLControl.FILE_TYPE.EXCEL)
                     {
                         mainText = xmlFile.GetSheetTextExcel(listParagraphe.SelectedIndices[i]);
                     }
-                    else if (xmlFile.fileType == 2)
+                    else if (xmlFile.fileType == (int)OpenXMLControl.FILE_TYPE.POWERPOINT)
                     {
                         mainText = xmlFile.GetSlideTextPPT(listParagraphe.SelectedIndices[i]);
                     }
@@ -672,7 +673,7 @@ namespace JukeDoX.Forms
                     this.ToolStripMenuItem_SplitRec2.Enabled = true;
 
                     // Per-cell recording applies only to spreadsheets.
-                    if (baseForm.mainForm.playing.fileType == (Int32)OpenXMLControl.FILE_TYPE.EXCEL)
+                    if (baseForm.mainForm.playing.fileType == (int)OpenXMLControl.FILE_TYPE.EXCEL)
                     {
                         this.ToolStripMenuItem_RecPerCell.Enabled = true;
                     }
@@ -832,7 +833,7 @@ namespace JukeDoX.Forms
 
             // Stopping first makes a double-click restart playback from the start instead of
             // toggling it.
-            if (this.baseForm.mainForm.playing.nPlayingFlag > 0)
+            if (this.baseForm.mainForm.playing.nPlayingFlag > (int)PlayStatus.Stop)
             {
                 this.baseForm.mainForm.buttonStop.PerformClick();
             }
@@ -847,7 +848,7 @@ namespace JukeDoX.Forms
                 return;
             }
 
-            if (this.baseForm.mainForm.playing.nPlayingFlag > 0)
+            if (this.baseForm.mainForm.playing.nPlayingFlag > (int)PlayStatus.Stop)
             {
                 this.baseForm.mainForm.buttonStop.PerformClick();
             }
@@ -929,7 +930,7 @@ namespace JukeDoX.Forms
         {
             ListBox listFile;
 
-            if (this.baseForm.mainForm.app_setting.app_window == 0)
+            if (this.baseForm.mainForm.app_setting.app_window == (int)WindowType.HalfWindow)
             {
                 listFile = baseForm.mainForm.listBoxFile;
             }

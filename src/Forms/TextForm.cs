@@ -75,7 +75,7 @@ namespace JukeDoX.Forms
         {
             // Any positive nPlayingFlag counts as playing here, and search stays locked the whole
             // time.
-            if (baseForm.mainForm.playing.nPlayingFlag > 0)
+            if (baseForm.mainForm.playing.nPlayingFlag > (int)PlayStatus.Stop)
             {
                 // 再生中
 
@@ -100,11 +100,11 @@ namespace JukeDoX.Forms
                 this.Owner = baseForm;
 
                 // An empty FileName means nothing is loaded, so both edit buttons stay off. Docx
-                // editing is offered only when fileType is 0.
+                // editing is offered only when fileType is WORD.
                 if (baseForm.mainForm.playing.FileName != "")
                 {
                     // 編集フォームの表示切替
-                    if (baseForm.mainForm.playing.fileType == 0)
+                    if (baseForm.mainForm.playing.fileType == (int)OpenXMLControl.FILE_TYPE.WORD)
                     {
                         buttonModifyDocx.Enabled = true;
                     }
@@ -525,13 +525,13 @@ namespace JukeDoX.Forms
                         }
 
                         // The new file is opened into the list and selected as its last item.
-                        // app_window 0 means the list lives in the main form; otherwise it is the
+                        // app_window HalfWindow means the list lives in the main form; otherwise it is the
                         // play-list form's list.
                         if (f.newFileName != "")
                         {
                             // 別のファイル名の場合はリストを更新
                             baseForm.mainForm.FileOpen(f.newFileName);
-                            if (baseForm.mainForm.app_setting.app_window == 0)
+                            if (baseForm.mainForm.app_setting.app_window == (int)WindowType.HalfWindow)
                             {
                                 baseForm.mainForm.listBoxFile.SelectedItems.Clear();
                                 baseForm.mainForm.listBoxFile.SelectedIndex = baseForm.mainForm.listBoxFile.Items.Count - 1;
@@ -652,7 +652,7 @@ namespace JukeDoX.Forms
                     {
                         // 新規作成の場合はリストを更新
                         baseForm.mainForm.FileOpen(textEditForm.newFileName);
-                        if (baseForm.mainForm.app_setting.app_window == 0)
+                        if (baseForm.mainForm.app_setting.app_window == (int)WindowType.HalfWindow)
                         {
                             baseForm.mainForm.listBoxFile.SelectedItems.Clear();
                             baseForm.mainForm.listBoxFile.SelectedIndex = baseForm.mainForm.listBoxFile.Items.Count - 1;
@@ -760,10 +760,10 @@ namespace JukeDoX.Forms
             Keys kd = e.KeyCode;
             if (kd == Keys.F6)
             {
-                baseForm.mainForm.ChangeWindowFocus(2);
+                baseForm.mainForm.ChangeWindowFocus((int)BaseForm.WINDOW_NO.FORM_TEXT);
             }
 
-            if (baseForm.mainForm.playing.nPlayingFlag > 0
+            if (baseForm.mainForm.playing.nPlayingFlag > (int)PlayStatus.Stop
                 && comboBoxZoom.Focused == false
                 && buttonSearch.Focused == false
                 && buttonModifyDocx.Focused == false
@@ -812,7 +812,7 @@ namespace JukeDoX.Forms
 
         private void TextForm_KeyUp(object sender, KeyEventArgs e)
         {
-            if (baseForm.mainForm.playing.nPlayingFlag > 0
+            if (baseForm.mainForm.playing.nPlayingFlag > (int)PlayStatus.Stop
                 && comboBoxZoom.Focused == false
                 && buttonSearch.Focused == false
                 && buttonModifyDocx.Focused == false
@@ -828,7 +828,7 @@ namespace JukeDoX.Forms
                         case Keys.Right:
                             break;
                         case Keys.Up:
-                            if (baseForm.mainForm.playing.nPlayingFlag == 2
+                            if (baseForm.mainForm.playing.nPlayingFlag == (int)PlayStatus.Pause
                                 && baseForm.mainForm.vc.split_str[baseForm.mainForm.vc.readingPosition].Trim().Length > 0)
                             {
                                 baseForm.mainForm.playing.nPause = true;
@@ -850,7 +850,7 @@ namespace JukeDoX.Forms
                             keyInput = false;
                             break;
                         case Keys.Down:
-                            if (baseForm.mainForm.playing.nPlayingFlag == 2
+                            if (baseForm.mainForm.playing.nPlayingFlag == (int)PlayStatus.Pause
                                 && baseForm.mainForm.vc.split_str[baseForm.mainForm.vc.readingPosition].Trim().Length > 0)
                             {
                                 baseForm.mainForm.playing.nPause = true;
@@ -905,7 +905,7 @@ namespace JukeDoX.Forms
 
             // リストボックスの選択
             ListBox lb;
-            if (baseForm.mainForm.app_setting.app_window == 0)
+            if (baseForm.mainForm.app_setting.app_window == (int)WindowType.HalfWindow)
             {
                 lb = baseForm.mainForm.listBoxFile;
             }
