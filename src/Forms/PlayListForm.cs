@@ -231,8 +231,7 @@ namespace JukeDoX.Forms
                     {
                         if (xmlFile.GetParagraphList().Count > 0)
                         {
-                            ArrayList aListParagraph = new ArrayList();
-                            aListParagraph = xmlFile.GetParagraphList();
+                            ArrayList aListParagraph = xmlFile.GetParagraphList();
 
                             int listCount = 1;
                             foreach (string paragraph in aListParagraph)
@@ -249,8 +248,7 @@ namespace JukeDoX.Forms
                     {
                         if (xmlFile.GetSheetListExcel().Count > 0)
                         {
-                            ArrayList aListSheetName = new ArrayList();
-                            aListSheetName = xmlFile.GetSheetListExcel();
+                            ArrayList aListSheetName = xmlFile.GetSheetListExcel();
 
                             int listCount = 1;
                             foreach (string sheetName in aListSheetName)
@@ -265,8 +263,7 @@ namespace JukeDoX.Forms
                     }
                     else if (xmlFile.fileType == (int)OpenXMLControl.FILE_TYPE.POWERPOINT)
                     {
-                        ArrayList aListSlideName = new ArrayList();
-                        aListSlideName = xmlFile.GetSlideListPPT();
+                        ArrayList aListSlideName = xmlFile.GetSlideListPPT();
 
                         int listCount = 1;
                         foreach (string slideName in aListSlideName)

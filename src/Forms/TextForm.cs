@@ -194,8 +194,7 @@ namespace JukeDoX.Forms
         {
             // Without a selection, a right click has already moved the caret to the clicked
             // character, so playback starts there.
-            int sPosition = richTextBoxMain.SelectionStart;
-            baseForm.mainForm.movePlay(sPosition);
+            baseForm.mainForm.movePlay(richTextBoxMain.SelectionStart);
         }
 
         /// <summary>
@@ -207,8 +206,7 @@ namespace JukeDoX.Forms
             // that reading positions map back into the full text.
             if (richTextBoxMain.SelectionLength > 0)
             {
-                string readText = richTextBoxMain.SelectedText;
-                baseForm.mainForm.VoiceOutput(readText, 0, richTextBoxMain.SelectionStart, PlayMode.Normal);
+                baseForm.mainForm.VoiceOutput(richTextBoxMain.SelectedText, 0, richTextBoxMain.SelectionStart, PlayMode.Normal);
             }
         }
 
@@ -216,8 +214,7 @@ namespace JukeDoX.Forms
         {
             if (richTextBoxMain.SelectionLength > 0)
             {
-                string readText = richTextBoxMain.SelectedText;
-                baseForm.mainForm.VoiceOutput(readText, 0, richTextBoxMain.SelectionStart, PlayMode.Loop);
+                baseForm.mainForm.VoiceOutput(richTextBoxMain.SelectedText, 0, richTextBoxMain.SelectionStart, PlayMode.Loop);
             }
         }
 
@@ -323,8 +320,7 @@ namespace JukeDoX.Forms
                     f.textBoxDescription.Text = ox.GetCoreFileProperties(OpenXMLControl.Description);
                 }
 
-                ArrayList array = ox.GetDocPartArray();
-                foreach (ListViewItem lvi in array)
+                foreach (ListViewItem lvi in ox.GetDocPartArray())
                     f.listViewEditDocx.Items.Add(lvi);
 
                 // フォームロック
@@ -757,8 +753,7 @@ namespace JukeDoX.Forms
         /// </summary>
         private void TextForm_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys kd = e.KeyCode;
-            if (kd == Keys.F6)
+            if (e.KeyCode == Keys.F6)
             {
                 baseForm.mainForm.ChangeWindowFocus((int)BaseForm.WINDOW_NO.FORM_TEXT);
             }
