@@ -142,19 +142,19 @@ namespace JukeDoX.Forms
             }
 
             ListBox listFile;
-            ListBox listParagraphe;
+            ListBox listParagraph;
 
             // When app_window is HalfWindow, the main form's lists are read and filled instead of this
             // form's own lists.
             if (baseForm.mainForm.app_setting.app_window == (int)WindowType.HalfWindow)
             {
                 listFile = baseForm.mainForm.listBoxFile;
-                listParagraphe = baseForm.mainForm.listBoxParagraph;
+                listParagraph = baseForm.mainForm.listBoxParagraph;
             }
             else
             {
                 listFile = this.listBoxFile;
-                listParagraphe = this.listBoxParagraph;
+                listParagraph = this.listBoxParagraph;
             }
 
             if (listFile.SelectedIndex < 0)
@@ -198,7 +198,7 @@ namespace JukeDoX.Forms
             {
                 if (xmlFile.OpenPackageCheck() == true)
                 {
-                    listParagraphe.Items.Clear();
+                    listParagraph.Items.Clear();
                     // Clearing raises no SelectedIndexChanged, so the heading last chosen is
                     // forgotten here and any heading of this file loads its text.
                     nowSelectedParagraphIndex = baseForm.mainForm.nowSelectedParagraphIndex = -1;
@@ -236,7 +236,7 @@ namespace JukeDoX.Forms
                             int listCount = 1;
                             foreach (string paragraph in aListParagraph)
                             {
-                                listParagraphe.Items.Add(listCount.ToString() + ": " + paragraph);
+                                listParagraph.Items.Add(listCount.ToString() + ": " + paragraph);
 
                                 listCount++;
                             }
@@ -253,7 +253,7 @@ namespace JukeDoX.Forms
                             int listCount = 1;
                             foreach (string sheetName in aListSheetName)
                             {
-                                listParagraphe.Items.Add(listCount.ToString() + ": " + sheetName);
+                                listParagraph.Items.Add(listCount.ToString() + ": " + sheetName);
 
                                 listCount++;
                             }
@@ -281,7 +281,7 @@ namespace JukeDoX.Forms
                                 slideTitle = slideName;
                             }
 
-                            listParagraphe.Items.Add(listCount.ToString() + ": " + slideTitle);
+                            listParagraph.Items.Add(listCount.ToString() + ": " + slideTitle);
 
                             listCount++;
                         }
@@ -422,7 +422,7 @@ namespace JukeDoX.Forms
                         }
 
                         // Plain text has no headings, so the heading list is left empty.
-                        listParagraphe.Items.Clear();
+                        listParagraph.Items.Clear();
                     }
                     else
                     {
@@ -435,9 +435,9 @@ namespace JukeDoX.Forms
             }
 
             // カーソル（キャレット）をページの最初に設定
-            Point PT = new Point(0, 0);
+            Point pt = new Point(0, 0);
             // EM_SETSCROLLPOS with (0, 0) scrolls the text box back to the top.
-            User32.SendEmSetScrollPosMessage(baseForm.textForm.richTextBoxMain.Handle, User32.EM_SETSCROLLPOS, 0, out PT);
+            User32.SendEmSetScrollPosMessage(baseForm.textForm.richTextBoxMain.Handle, User32.EM_SETSCROLLPOS, 0, out pt);
 
             // 情報表示
             this.baseForm.mainForm.SetMainInformation();
@@ -481,18 +481,18 @@ namespace JukeDoX.Forms
                 return;
             }
 
-            ListBox listParagraphe;
+            ListBox listParagraph;
 
             if (this.baseForm.mainForm.app_setting.app_window == (int)WindowType.HalfWindow)
             {
-                listParagraphe = baseForm.mainForm.listBoxParagraph;
+                listParagraph = baseForm.mainForm.listBoxParagraph;
             }
             else
             {
-                listParagraphe = this.listBoxParagraph;
+                listParagraph = this.listBoxParagraph;
             }
 
-            if (listParagraphe.SelectedIndex < 0) return;
+            if (listParagraph.SelectedIndex < 0) return;
 
             bool bRestartPlaying = false;
 
@@ -505,7 +505,7 @@ namespace JukeDoX.Forms
             // The file is reopened once per selected heading. Texts are joined in SelectedIndices
             // order, each followed by a blank line; selecting 3 then 1 yields the text of 1, then
             // 3.
-            for (int i = 0; i < listParagraphe.SelectedItems.Count; i++)
+            for (int i = 0; i < listParagraph.SelectedItems.Count; i++)
             {
                 string mainText = "";
 
@@ -515,15 +515,15 @@ namespace JukeDoX.Forms
                 {
                     if (xmlFile.fileType == (int)OpenXMLControl.FILE_TYPE.WORD)
                     {
-                        mainText = xmlFile.GetParagraphText(listParagraphe.SelectedIndices[i]);
+                        mainText = xmlFile.GetParagraphText(listParagraph.SelectedIndices[i]);
                     }
                     else if (xmlFile.fileType == (int)OpenXMLControl.FILE_TYPE.EXCEL)
                     {
-                        mainText = xmlFile.GetSheetTextExcel(listParagraphe.SelectedIndices[i]);
+                        mainText = xmlFile.GetSheetTextExcel(listParagraph.SelectedIndices[i]);
                     }
                     else if (xmlFile.fileType == (int)OpenXMLControl.FILE_TYPE.POWERPOINT)
                     {
-                        mainText = xmlFile.GetSlideTextPPT(listParagraphe.SelectedIndices[i]);
+                        mainText = xmlFile.GetSlideTextPPT(listParagraph.SelectedIndices[i]);
                     }
 
                     if (this.baseForm.mainForm.app_setting.app_delete_ruby == true)
@@ -545,14 +545,14 @@ namespace JukeDoX.Forms
 
             // ParagraphIndex is only updated for a single selection, so with several headings it
             // keeps its previous value.
-            if (listParagraphe.SelectedIndices.Count > 1)
+            if (listParagraph.SelectedIndices.Count > 1)
             {
                 this.baseForm.mainForm.playing.ParagraphName = "<複数選択>";
             }
             else
             {
-                this.baseForm.mainForm.playing.ParagraphName = listParagraphe.Items[listParagraphe.SelectedIndex].ToString();
-                this.baseForm.mainForm.playing.ParagraphIndex = listParagraphe.SelectedIndex;
+                this.baseForm.mainForm.playing.ParagraphName = listParagraph.Items[listParagraph.SelectedIndex].ToString();
+                this.baseForm.mainForm.playing.ParagraphIndex = listParagraph.SelectedIndex;
             }
 
             this.baseForm.mainForm.SetParagraphInformation(this.baseForm.textForm.richTextBoxMain.Text);
@@ -604,17 +604,17 @@ namespace JukeDoX.Forms
                 {
                     if (this.listBoxFile.SelectedIndex != index)
                     {
-                        bool flag = false;
+                        bool alreadySelected = false;
                         foreach (int selectedIndex in this.listBoxFile.SelectedIndices)
                         {
                             if (selectedIndex == index)
                             {
-                                flag = true;
+                                alreadySelected = true;
                                 break;
                             }
                         }
 
-                        if (flag == false)
+                        if (alreadySelected == false)
                         {
                             this.listBoxFile.SelectedItems.Clear();
                             this.listBoxFile.SelectedIndex = index;
@@ -649,17 +649,17 @@ namespace JukeDoX.Forms
                 {
                     if (this.listBoxParagraph.SelectedIndex != index)
                     {
-                        bool flag = false;
+                        bool alreadySelected = false;
                         foreach (int selectedIndex in this.listBoxParagraph.SelectedIndices)
                         {
                             if (selectedIndex == index)
                             {
-                                flag = true;
+                                alreadySelected = true;
                                 break;
                             }
                         }
 
-                        if (flag == false)
+                        if (alreadySelected == false)
                         {
                             this.listBoxParagraph.SelectedItems.Clear();
                             this.listBoxParagraph.SelectedIndex = index;

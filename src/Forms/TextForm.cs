@@ -245,12 +245,12 @@ namespace JukeDoX.Forms
             }
 
             // IndexOf(string, int) compares with the current culture.
-            int search = text.IndexOf(textBoxSearch.Text, offset);
+            int foundIndex = text.IndexOf(textBoxSearch.Text, offset);
 
-            if (search >= 0)
+            if (foundIndex >= 0)
             {
                 // 部分一致文字列発見
-                richTextBoxMain.Select(search, textBoxSearch.Text.Length);
+                richTextBoxMain.Select(foundIndex, textBoxSearch.Text.Length);
                 richTextBoxMain.Focus();
             }
             else
@@ -346,11 +346,11 @@ namespace JukeDoX.Forms
 
                     // Item texts are written back in list-view order, so the order of the edited
                     // list becomes the order in the document.
-                    ArrayList lt = new ArrayList();
+                    ArrayList paragraphTexts = new ArrayList();
                     foreach (ListViewItem lvi in f.listViewEditDocx.Items)
-                        lt.Add(lvi.Text);
+                        paragraphTexts.Add(lvi.Text);
 
-                    if (!ox.UpdateDocxFile(lt))
+                    if (!ox.UpdateDocxFile(paragraphTexts))
                     {
                         SystemMessage.ShowErrorMsg(this, SystemMessage.ERR_CANNOT_SAVE_DOCX);
                         File.Delete(f.temporaryFileName);
@@ -420,11 +420,11 @@ namespace JukeDoX.Forms
                 // テキストファイル以外の編集時の警告ダイアログ
                 if (baseForm.mainForm.playing.FileNameExtension != ".txt" && baseForm.mainForm.app_setting.app_view_warning)
                 {
-                    using (TextEditWarningForm tearfm = new TextEditWarningForm())
+                    using (TextEditWarningForm warningForm = new TextEditWarningForm())
                     {
-                        tearfm.StartPosition = FormStartPosition.CenterParent;
-                        tearfm.ShowDialog();
-                        if (tearfm.checkBoxNotViewNext.Checked)
+                        warningForm.StartPosition = FormStartPosition.CenterParent;
+                        warningForm.ShowDialog();
+                        if (warningForm.checkBoxNotViewNext.Checked)
                         {
                             // 次回より表示しない
                             baseForm.mainForm.app_setting.app_view_warning = false;
@@ -456,10 +456,10 @@ namespace JukeDoX.Forms
                         // 保存処理
                         if (f.mode == 0)
                         {
-                            using (OpenXMLControl ox2 = new OpenXMLControl(f.temporaryFileName))
+                            using (OpenXMLControl oxTemporary = new OpenXMLControl(f.temporaryFileName))
                             {
                                 // ファイルを開く
-                                if (ox2.OpenPackageCheck() == false)
+                                if (oxTemporary.OpenPackageCheck() == false)
                                 {
                                     SystemMessage.ShowErrorMsg(this, SystemMessage.ERR_CANNOT_SAVE_DOCX);
                                     File.Delete(f.temporaryFileName);
@@ -468,7 +468,7 @@ namespace JukeDoX.Forms
                                 }
 
                                 // docxの更新
-                                if (!ox2.UpdateDocumentProperties(f.textBoxTitle.Text,
+                                if (!oxTemporary.UpdateDocumentProperties(f.textBoxTitle.Text,
                                     f.textBoxSubject.Text,
                                     f.textBoxCreator.Text,
                                     f.textBoxKeywords.Text,
@@ -482,11 +482,11 @@ namespace JukeDoX.Forms
                                     return;
                                 }
 
-                                ArrayList lt = new ArrayList();
+                                ArrayList paragraphTexts = new ArrayList();
                                 foreach (ListViewItem lvi in f.listViewEditDocx.Items)
-                                    lt.Add(lvi.Text);
+                                    paragraphTexts.Add(lvi.Text);
 
-                                if (!ox2.UpdateDocxFile(lt))
+                                if (!oxTemporary.UpdateDocxFile(paragraphTexts))
                                 {
                                     SystemMessage.ShowErrorMsg(this, SystemMessage.ERR_CANNOT_SAVE_DOCX);
                                     File.Delete(f.temporaryFileName);
@@ -618,11 +618,11 @@ namespace JukeDoX.Forms
                                 return;
                             }
 
-                            ArrayList lt = new ArrayList();
+                            ArrayList paragraphTexts = new ArrayList();
                             foreach (ListViewItem lvi in textEditForm.listViewEditDocx.Items)
-                                lt.Add(lvi.Text);
+                                paragraphTexts.Add(lvi.Text);
 
-                            if (!ox.UpdateDocxFile(lt))
+                            if (!ox.UpdateDocxFile(paragraphTexts))
                             {
                                 SystemMessage.ShowErrorMsg(this, SystemMessage.ERR_CANNOT_SAVE_DOCX);
                                 File.Delete(textEditForm.temporaryFileName);
@@ -899,14 +899,14 @@ namespace JukeDoX.Forms
             Func.WriteData(fileName, clipStr);
 
             // リストボックスの選択
-            ListBox lb;
+            ListBox listFile;
             if (baseForm.mainForm.app_setting.app_window == (int)WindowType.HalfWindow)
             {
-                lb = baseForm.mainForm.listBoxFile;
+                listFile = baseForm.mainForm.listBoxFile;
             }
             else
             {
-                lb = playListForm.listBoxFile;
+                listFile = playListForm.listBoxFile;
             }
 
             // If the temporary entry is already in the list, its file has just been rewritten, so
@@ -914,13 +914,13 @@ namespace JukeDoX.Forms
             // assignment into a real change, so selection events fire even when pos was already
             // selected.
             int pos = Func.SearchTemporaryText(new DictionaryEntry(fileName, Application.TemporaryName),
-                lb);
+                listFile);
 
             if (pos >= 0)
             {
                 // 作業用ファイルを選択
-                lb.SelectedItems.Clear();
-                lb.SelectedIndex = pos;
+                listFile.SelectedItems.Clear();
+                listFile.SelectedIndex = pos;
                 return;
             }
             else
@@ -930,15 +930,15 @@ namespace JukeDoX.Forms
                 baseForm.mainForm.FileOpen(fileName);
 
                 // 作業用ファイルを選択
-                int p = lb.Items.Count - 1;
+                int newIndex = listFile.Items.Count - 1;
                 // DictionaryEntry is a struct, so changing de.Value alters only the local copy.
-                // Assigning it back to Items[p] is what relabels the new entry as the temporary
+                // Assigning it back to Items[newIndex] is what relabels the new entry as the temporary
                 // paste.
-                DictionaryEntry de = (DictionaryEntry)lb.Items[p];
+                DictionaryEntry de = (DictionaryEntry)listFile.Items[newIndex];
                 de.Value = Application.TemporaryName;
-                lb.Items[p] = de;
-                lb.SelectedItems.Clear();
-                lb.SelectedIndex = p;
+                listFile.Items[newIndex] = de;
+                listFile.SelectedItems.Clear();
+                listFile.SelectedIndex = newIndex;
             }
         }
 
