@@ -39,7 +39,7 @@ namespace JukeDoX.Forms
         private void PlayListForm_Load(object sender, EventArgs e)
         {
             // A negative saved coordinate means no position was stored. Both values must be
-            // non-negative for either to be applied; the same rule holds for the size at 384.
+            // non-negative for either to be applied; the same rule holds for the size below.
             if (Properties.Settings.Default.playlist_left >= 0 && Properties.Settings.Default.playlist_top >= 0)
             {
                 // 左上座標指定あり
@@ -190,7 +190,7 @@ namespace JukeDoX.Forms
                 return;
             }
 
-            // Play stays disabled while a document is loading. The error returns at 669 and 730
+            // Play stays disabled while a document is loading. The error returns below
             // re-enable it.
             baseForm.mainForm.buttonPlay.Enabled = false;
 
@@ -344,7 +344,7 @@ namespace JukeDoX.Forms
                         }
                     }
 
-                    // Replacing the item at 649 can change the list's selection. If it moved, the
+                    // Replacing the item above can change the list's selection. If it moved, the
                     // load restarts for the newly selected entry and this pass ends.
                     if (selectedIndex != listFile.SelectedIndex)
                     {
@@ -896,8 +896,8 @@ namespace JukeDoX.Forms
                         {
                             // While bNotRead is true, every SetSelected still raises
                             // SelectedIndexChanged, but the handler returns at once and the cached
-                            // index and count are brought up to date. The text then loads once, at
-                            // 1167, for the whole selection.
+                            // index and count are brought up to date. The text then loads once, by
+                            // the call below, for the whole selection.
                             this.baseForm.mainForm.bNotRead = true;
                             this.listBoxParagraph.BeginUpdate();
 
@@ -981,7 +981,7 @@ namespace JukeDoX.Forms
 
         private void buttonUp_Click(object sender, EventArgs e)
         {
-            // The top entry cannot move up; at 1237 the last entry cannot move down.
+            // The top entry cannot move up; in buttonDown_Click the last entry cannot move down.
             if (listBoxFile.SelectedIndex <= 0) return;
 
             baseForm.mainForm.MoveListItem(this.listBoxFile, 1, 0);
