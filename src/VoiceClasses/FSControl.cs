@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 
+using JukeDoX.Settings;
 
 namespace JukeDoX.VoiceClasses
 {
@@ -16,8 +17,8 @@ namespace JukeDoX.VoiceClasses
         public string englishvoice = "";//英語の音声を読み上げるために使用する音声の名前
         public int readingPosition;//次に読み上げる文の配列位置
         public bool bilingual;//日英モードを表すフラグ
-        public int Speed = 6;
-        public int Volume = 8;
+        public int Speed = Defines.Setting.Speed;
+        public int Volume = Defines.Setting.Volume;
         public FSControl(string _startupPath, string _userAppDir, IntPtr _handle)
         {
             startupPath = _startupPath;
