@@ -73,7 +73,7 @@ public class EditFormsTests
     static BaseForm Open(string doc)
     {
         BaseForm b = new BaseForm();
-        b.mainForm.app_setting.app_window = 0;
+        b.mainForm.app_setting.app_window = (int)WindowType.HalfWindow;
         if (doc != null)
         {
             b.mainForm.listBoxFile.Items.Add(new DictionaryEntry(doc, Path.GetFileName(doc)));

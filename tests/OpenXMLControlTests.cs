@@ -129,7 +129,7 @@ namespace JukeDoX.Tests
             }
             using (OpenXMLControl ox = new OpenXMLControl(path))
             {
-                Assert.Equal(2, ox.fileType);
+                Assert.Equal((int)OpenXMLControl.FILE_TYPE.POWERPOINT, ox.fileType);
                 Assert.Equal(new[] { "表題" }, ox.GetSlideListPPT().Cast<string>());
                 Assert.Equal("本文\r\n表題", ox.GetSlideTextPPT(0));
             }

@@ -44,9 +44,9 @@ public class PlaybackTests
     static MainForm Open(params string[] files)
     {
         MainForm main = new BaseForm().mainForm;
-        main.app_setting.app_window = 0;
-        main.app_setting.app_repeat = 0;
-        main.app_setting.app_shuffle = 0;
+        main.app_setting.app_window = (int)WindowType.HalfWindow;
+        main.app_setting.app_repeat = (int)RepeatMode.Normal;
+        main.app_setting.app_shuffle = (int)ShuffleMode.Normal;
         main.Show();
         // 最初の描画が済むまで待つ
         for (int i = 0; i < 50; i++) { Application.DoEvents(); Thread.Sleep(10); }

@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using DocumentFormat.OpenXml.Packaging;
 using JukeDoX.Forms;
+using JukeDoX.Settings;
 using Xunit;
 using W = DocumentFormat.OpenXml.Wordprocessing;
 
@@ -32,7 +33,7 @@ public class RecordingTests
     void Record(string doc, bool svParagraph, Action<MainForm> rec, string cancelAt = null)
     {
         MainForm main = new BaseForm().mainForm;
-        main.app_setting.app_window = 0;
+        main.app_setting.app_window = (int)WindowType.HalfWindow;
         main.save_setting.fmt_type = 0;
         main.save_setting.sv_paragraph = svParagraph;
         main.listBoxFile.Items.Add(new DictionaryEntry(doc, Path.GetFileName(doc)));
