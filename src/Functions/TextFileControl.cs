@@ -27,9 +27,7 @@ namespace JukeDoX.Functions
         /// </summary>
         public static string GetText ( string strFileName )
         {
-            string strTmp = "";
-
-            return strTmp;
+            return "";
         }
    
     }
