@@ -38,7 +38,7 @@ namespace JukeDoX.Functions
         public const string Category = "Category";
         public const string ContentStatus = "ContentStatus";
 
-        /// <summary>0:Word 1:Excel 2:PowerPoint -1:それ以外</summary>
+        /// <summary>FILE_TYPE (-1:それ以外)</summary>
         public int fileType = -1;
 
         private string path;

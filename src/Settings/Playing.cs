@@ -14,7 +14,7 @@ namespace JukeDoX.Settings
         public int ParagraphIndex;
         public int ParagraphCount;
         public int PlayMode;                // TypeMode
-        public int fileType = -1;           // -1:その他 0:docx 1:xlsx 2:pptx
+        public int fileType = -1;           // OpenXMLControl.FILE_TYPE (-1:その他)
         public bool nPause;
         public bool bOpenXML;
         public bool bPlaySelected;
