@@ -4,6 +4,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using JukeDoX.VoiceClasses;
+using JukeDoX.Settings;
 
 namespace JukeDoX.Forms
 {
@@ -903,7 +904,7 @@ namespace JukeDoX.Forms
 		{
 
 			//録音中はコンボボックスを使えなくする
-            if (baseForm.mainForm.playing.nPlayingFlag > 0)
+            if (baseForm.mainForm.playing.nPlayingFlag > (int)PlayStatus.Stop)
 			{
 				// buttonDefaultVoice is blocked together with comboBoxRate because it also resets
 				// comboBoxRate.
@@ -1242,17 +1243,17 @@ namespace JukeDoX.Forms
             baseForm.mainForm.vc.SetSAPIVoiceVolume(baseForm.mainForm.voice_setting.so_spvolume);
 
             baseForm.mainForm.vc.englishvoice = baseForm.mainForm.voice_setting.so_spvoice;
-            // playMode is 0 for the built-in voice and 1 for SAPI. It becomes 2 when the chosen
-            // voice is one IsVoiceMSSP recognises.
+            // playMode is Vocaloid for the built-in voice and Sapi for SAPI. It becomes Mssp when the
+            // chosen voice is one IsVoiceMSSP recognises.
             if (baseForm.mainForm.voice_setting.so_sapi)
             {
-                baseForm.mainForm.vc.playMode = 1;
+                baseForm.mainForm.vc.playMode = (int)VoiceControl.PlayMode.Sapi;
 
                 if (JukeDoX.VoiceClasses.MSSPControl.IsVoiceMSSP(baseForm.mainForm.voice_setting.so_englishvoice))
-                    baseForm.mainForm.vc.playMode = 2;
+                    baseForm.mainForm.vc.playMode = (int)VoiceControl.PlayMode.Mssp;
             }
             else
-                baseForm.mainForm.vc.playMode = 0;
+                baseForm.mainForm.vc.playMode = (int)VoiceControl.PlayMode.Vocaloid;
             baseForm.mainForm.vc.bilingual = baseForm.mainForm.voice_setting.so_bilingual;
             
             //あまり早口にならないように
@@ -1405,12 +1406,12 @@ namespace JukeDoX.Forms
 
 		private void buttonDefaultVoice_Click(object sender, System.EventArgs e)
 		{
-			// These values match the SettingDefault constants and the designer SAPI volume of 50.
+			// The SAPI volume of 50 matches the designer value.
 			radioButtonFS.Checked = true;
-			trackBarSpeed.Value = 6;
-			trackBarPitch.Value = 3;
-			trackBarIntonation.Value = 3;
-			trackBarVolume.Value = 8;
+			trackBarSpeed.Value = SettingDefaultSpeed;
+			trackBarPitch.Value = SettingDefaultPitch;
+			trackBarIntonation.Value = SettingDefaultIntonation;
+			trackBarVolume.Value = SettingDefaultVolume;
 			comboBoxVoice.SelectedIndex = 0;
 			comboBoxRate.SelectedIndex = 0;
 			checkBoxSignMode.Checked = false;
@@ -1454,7 +1455,7 @@ namespace JukeDoX.Forms
 		private void SettingsForm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
             if (e.KeyCode == Keys.F6)
-				baseForm.mainForm.ChangeWindowFocus(3);
+				baseForm.mainForm.ChangeWindowFocus((int)BaseForm.WINDOW_NO.FORM_SETTINGS);
 		}
 
 		//コンボボックスに用いる構造体

@@ -1,6 +1,7 @@
 using JukeDoX.Forms;
 using static JukeDoX.Settings.Defines;
 using JukeDoX.VoiceClasses;
+using JukeDoX.Settings;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -73,7 +74,7 @@ namespace JukeDoX.Forms
 		public void UpdateEnabled()
 		{
 			// While playback is active, the quality combo and the voice reset button are disabled.
-			if (baseForm.mainForm.playing.nPlayingFlag > 0)
+			if (baseForm.mainForm.playing.nPlayingFlag > (int)PlayStatus.Stop)
 			{
 				this.comboBoxRate.Enabled = false;
 				this.buttonDefaultVoice.Enabled = false;
@@ -402,13 +403,13 @@ namespace JukeDoX.Forms
 					break;
 			}
 			//	ユーザ変更処理
-			if (baseForm.mainForm.playing.nPlayingFlag == 1)
+			if (baseForm.mainForm.playing.nPlayingFlag == (int)PlayStatus.Playing)
 			{
 				// Compares the new type with the value still stored, so this step must run before
 				// so_sex is overwritten below.
 				if (baseForm.mainForm.voice_setting.so_sex != tmp)
 				{
-					baseForm.mainForm.CursorChange(1);		//	現在カーソル位置の音声に切り替える
+					baseForm.mainForm.CursorChange((int)CursorType.Wait);		//	現在カーソル位置の音声に切り替える
 				}
 			}
 			baseForm.mainForm.voice_setting.so_basespeed = this.trackBarSpeed.Value;
@@ -518,16 +519,16 @@ namespace JukeDoX.Forms
 			//	ラジオボタン
 			if (baseForm.mainForm.voice_setting.so_sapi == true)
 			{
-				baseForm.mainForm.vc.playMode = 1;			//	文全体を SpVoiceで再生
+				baseForm.mainForm.vc.playMode = (int)VoiceControl.PlayMode.Sapi;			//	文全体を SpVoiceで再生
 				//MSSPを利用する場合は、SAPI5ではなく、MSSPを利用する。
 				if (MSSPControl.IsVoiceMSSP(baseForm.mainForm.voice_setting.so_englishvoice))
 				{
-					baseForm.mainForm.vc.playMode = 2;			//	文全体を MSSPで再生
+					baseForm.mainForm.vc.playMode = (int)VoiceControl.PlayMode.Mssp;			//	文全体を MSSPで再生
 				}
 			}
 			else
 			{
-				baseForm.mainForm.vc.playMode = 0;				//　標準音声で再生
+				baseForm.mainForm.vc.playMode = (int)VoiceControl.PlayMode.Vocaloid;				//　標準音声で再生
 			}
 
 
@@ -708,7 +709,7 @@ namespace JukeDoX.Forms
 			// F6 hands focus back to the main form.
 			if (e.KeyCode == Keys.F6)
 			{
-				baseForm.mainForm.ChangeWindowFocus(3);
+				baseForm.mainForm.ChangeWindowFocus((int)BaseForm.WINDOW_NO.FORM_SETTINGS);
 			}
 		}
 	}
