@@ -957,7 +957,7 @@ namespace JukeDoX.Forms
             if (trackBarSpeed.Maximum < baseForm.mainForm.voice_setting.so_basespeed)
 				trackBarSpeed.Value = SettingDefaultSpeed;
 			else
-                trackBarSpeed.Value = (int)baseForm.mainForm.voice_setting.so_basespeed;
+                trackBarSpeed.Value = baseForm.mainForm.voice_setting.so_basespeed;
 			//高さ
             if (trackBarPitch.Maximum < baseForm.mainForm.voice_setting.so_pitch)
 				trackBarPitch.Value = SettingDefaultPitch;

@@ -125,13 +125,13 @@ namespace JukeDoX.Forms
 			}
 			// A stored speed above the slider maximum is replaced by the default from Setting,
 			// because assigning a Value outside Minimum..Maximum throws.
-			if (this.trackBarSpeed.Maximum < (int)baseForm.mainForm.voice_setting.so_basespeed)
+			if (this.trackBarSpeed.Maximum < baseForm.mainForm.voice_setting.so_basespeed)
 			{
 				this.trackBarSpeed.Value = Setting.Speed;
 			}
 			else
 			{
-				this.trackBarSpeed.Value = (int)baseForm.mainForm.voice_setting.so_basespeed;
+				this.trackBarSpeed.Value = baseForm.mainForm.voice_setting.so_basespeed;
 			}
 			if (this.trackBarPitch.Maximum < (int)baseForm.mainForm.voice_setting.so_pitch)
 			{
@@ -314,13 +314,13 @@ namespace JukeDoX.Forms
 
 			this.checkBoxParagraph.Checked = baseForm.mainForm.save_setting.sv_paragraph;
 
-			if (this.comboBoxFormat.Items.Count <= (int)baseForm.mainForm.save_setting.fmt_type)
+			if (this.comboBoxFormat.Items.Count <= baseForm.mainForm.save_setting.fmt_type)
 			{
 				this.comboBoxFormat.SelectedIndex = 0;
 			}
 			else
 			{
-				this.comboBoxFormat.SelectedIndex = (int)baseForm.mainForm.save_setting.fmt_type;
+				this.comboBoxFormat.SelectedIndex = baseForm.mainForm.save_setting.fmt_type;
 			}
 
 			Boolean foundFlag = false;
