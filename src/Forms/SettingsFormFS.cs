@@ -995,20 +995,20 @@ namespace JukeDoX.Forms
 			{
 				foreach (string voice in voiceList)
 				{
-					bool flag = false;
+					bool found = false;
 					// Items are added but never cleared, and this runs on every show, so a voice
 					// is added only if its Id is not listed yet.
 					foreach (ComboBoxItem item in comboBoxSAPIVoice.Items)
 					{
 						if (item.Id == voice)
 						{
-							flag = true;
+							found = true;
 							break;
 						}
 					}
 					// Only non-Japanese voices are offered. SAPIEnglishVoiceCount counts just the
 					// items added here and below.
-					if(flag == false && SAPIControl.IsNotJapaneseVoice(voice))
+					if(found == false && SAPIControl.IsNotJapaneseVoice(voice))
 					{
 						ComboBoxItem item = new ComboBoxItem(voice, voice);
 						comboBoxSAPIVoice.Items.Add(item);
@@ -1033,26 +1033,26 @@ namespace JukeDoX.Forms
 			}
 
 			//Microsoft.Speech.Synthesizer
-			ArrayList voiceList2 = JukeDoX.VoiceClasses.MSSPControl.GetVoices();
+			ArrayList msspVoiceList = JukeDoX.VoiceClasses.MSSPControl.GetVoices();
 
-			if (voiceList2 != null)
+			if (msspVoiceList != null)
 			{
-				if (voiceList2.Count > 0)
+				if (msspVoiceList.Count > 0)
 				{
-					foreach (Microsoft.Speech.Synthesis.InstalledVoice voice in voiceList2)
+					foreach (Microsoft.Speech.Synthesis.InstalledVoice voice in msspVoiceList)
 					{
 						string name = voice.VoiceInfo.Name.ToString();
 						string text = voice.VoiceInfo.Culture.DisplayName.ToString();
-						bool flag = false;
+						bool found = false;
 						foreach (ComboBoxItem item in comboBoxSAPIVoice.Items)
 						{
 							if (item.Id == name)
 							{
-								flag = true;
+								found = true;
 								break;
 							}
 						}
-						if (flag == false && JukeDoX.VoiceClasses.MSSPControl.IsVoiceMSSP(name))
+						if (found == false && JukeDoX.VoiceClasses.MSSPControl.IsVoiceMSSP(name))
 						{
 							// The Id is the voice name, used for matching and saving. The list
 							// shows the culture display name instead.
@@ -1111,17 +1111,17 @@ namespace JukeDoX.Forms
                 comboBoxFormat.SelectedIndex = baseForm.mainForm.save_setting.fmt_type;
 
 			//ビットレート
-			bool flag_bitrate = false;
+			bool foundBitRate = false;
 			for (int i = 0; i < comboBoxBitRate.Items.Count; i++)
 			{
                 if ((int)comboBoxBitRate.Items[i] == baseForm.mainForm.save_setting.fmt_bitrate)
 				{
 					comboBoxBitRate.SelectedIndex = i;
-					flag_bitrate = true;
+					foundBitRate = true;
 					break;
 				}
 			}
-			if (flag_bitrate == false && comboBoxBitRate.Items.Count > 0)
+			if (foundBitRate == false && comboBoxBitRate.Items.Count > 0)
 				comboBoxBitRate.SelectedIndex = 0;
 
 			if (comboBoxBitRate.Items.Count > 0)
@@ -1283,13 +1283,13 @@ namespace JukeDoX.Forms
 		private void SetBitRate()
 		{
 			//WMAデータ数
-			uint num = Voice.WMA_GetCodecInfoCount2();
+			uint codecCount = Voice.WMA_GetCodecInfoCount2();
 
-			if (num > 0)
+			if (codecCount > 0)
 			{
 				ArrayList dataList = new ArrayList();
 
-				for (uint i = 0; i < num; i++)
+				for (uint i = 0; i < codecCount; i++)
 				{
 					//WMAの情報を取得
 					Voice.WAVEFORMATEX format = Voice.WMA_GetCodecInfo2(i);
@@ -1300,42 +1300,42 @@ namespace JukeDoX.Forms
 					//とはいえ、もともと無いのもありましたが・・・
                     if ((format.nAvgBytesPerSec * 8 / 1000) >= 48)
 					{
-						bool flag = !((format.nSamplesPerSec / 1000 == 44) && (format.nChannels == 2));
+						bool skip = !((format.nSamplesPerSec / 1000 == 44) && (format.nChannels == 2));
 						for (int j = 0; j < dataList.Count; j++)
 						{
 							// The kbps value is integer-divided, so 6000 bytes per second gives 48
 							// kbps. For a 44 kHz stereo format (44100 / 1000 = 44), it is added
 							// only if its rate is not listed yet. Any other format is never added,
-							// as flag is already set before this loop.
+							// as skip is already set before this loop.
 							if ((format.nSamplesPerSec / 1000 == 44) && (format.nChannels == 2))
 							{
 								if ((int)dataList[j] == (format.nAvgBytesPerSec * 8 / 1000))
 								{
-									flag = true;
+									skip = true;
 									break;
 								}
 							}
 							else
 							{
-								flag = true;
+								skip = true;
 								break;
 							}
 						}
-						if(!flag)
+						if(!skip)
 							dataList.Add(((int)(format.nAvgBytesPerSec * 8)) / 1000);
 					}
 				}
 
 				// Sorted in descending order, so index 0, the fallback selection, is the highest
 				// rate.
-				IntInverseSorter isis = new IntInverseSorter();
-				dataList.Sort(isis);
+				IntInverseSorter sorter = new IntInverseSorter();
+				dataList.Sort(sorter);
 
 				// The list is rebuilt on every show. The stored fmt_bitrate is reselected
 				// afterwards in UpdateSettings.
 				comboBoxBitRate.Items.Clear();
-				foreach (int num2 in dataList)
-					comboBoxBitRate.Items.Add(num2);
+				foreach (int bitRate in dataList)
+					comboBoxBitRate.Items.Add(bitRate);
 
 				if (comboBoxBitRate.Items.Count > 0 && comboBoxBitRate.SelectedIndex < 0)
 					comboBoxBitRate.SelectedIndex = 0;
@@ -1432,7 +1432,7 @@ namespace JukeDoX.Forms
 		{
 			checkBoxParagraph.Checked = false;
 			comboBoxFormat.SelectedIndex = 0;
-			bool flag_bitrate = false;
+			bool foundBitRate = false;
 			// The bitrate is not reset to a fixed value: the stored fmt_bitrate is reselected, or
 			// the highest rate if it is not available. Apply is enabled only through the change
 			// handlers of the controls that actually change.
@@ -1441,11 +1441,11 @@ namespace JukeDoX.Forms
 				if ((int)comboBoxBitRate.Items[i] == baseForm.mainForm.save_setting.fmt_bitrate)
 				{
 					comboBoxBitRate.SelectedIndex = i;
-					flag_bitrate = true;
+					foundBitRate = true;
 					break;
 				}
 			}
-			if (flag_bitrate == false && comboBoxBitRate.Items.Count > 0)
+			if (foundBitRate == false && comboBoxBitRate.Items.Count > 0)
 				comboBoxBitRate.SelectedIndex = 0;
 		}
 

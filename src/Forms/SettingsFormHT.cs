@@ -378,28 +378,28 @@ namespace JukeDoX.Forms
 
 		private void buttonApply_Click(object sender, EventArgs e)
 		{
-			uint tmp;
+			uint sex;
 			//	性別ダイアログ処理
-			tmp = (uint)this.comboBoxSex.SelectedIndex;
+			sex = (uint)this.comboBoxSex.SelectedIndex;
 			// Converts the combo index to the stored type value: index 2 → 25, index 3 → 35,
 			// indexes 0 and 1 are kept. A selection of -1 casts to uint.MaxValue and falls to the
 			// default, giving 0.
-			switch (tmp)
+			switch (sex)
 			{
 				case 2:
-					tmp = 25;
+					sex = 25;
 					break;
 				case 3:
-					tmp = 35;
+					sex = 35;
 					break;
 				case 1:
-					tmp = 1;
+					sex = 1;
 					break;
 				case 0:
-					tmp = 0;
+					sex = 0;
 					break;
 				default:
-					tmp = 0;		//	なににもマッチしなかったら、とりあえず、0でリセットする
+					sex = 0;		//	なににもマッチしなかったら、とりあえず、0でリセットする
 					break;
 			}
 			//	ユーザ変更処理
@@ -407,7 +407,7 @@ namespace JukeDoX.Forms
 			{
 				// Compares the new type with the value still stored, so this step must run before
 				// so_sex is overwritten below.
-				if (baseForm.mainForm.voice_setting.so_sex != tmp)
+				if (baseForm.mainForm.voice_setting.so_sex != sex)
 				{
 					baseForm.mainForm.CursorChange((int)CursorType.Wait);		//	現在カーソル位置の音声に切り替える
 				}
@@ -416,7 +416,7 @@ namespace JukeDoX.Forms
 			baseForm.mainForm.voice_setting.so_pitch = (uint)this.trackBarPitch.Value;
 			baseForm.mainForm.voice_setting.so_intonation = (uint)this.trackBarIntonation.Value;
 			baseForm.mainForm.voice_setting.so_volume = (uint)this.trackBarVolume.Value;
-			baseForm.mainForm.voice_setting.so_sex = tmp;
+			baseForm.mainForm.voice_setting.so_sex = sex;
 			baseForm.mainForm.voice_setting.so_voice = (uint)this.comboBoxVoice.SelectedIndex;
 			baseForm.mainForm.voice_setting.so_rate = 2 - (uint)this.comboBoxRate.SelectedIndex;
 
@@ -573,7 +573,7 @@ namespace JukeDoX.Forms
 							// 1000 gives kbps: for example, 16000 bytes/s → 128 kbps.
 							if (waveformatex.nAvgBytesPerSec * 8 / 1000 >= 48)
 							{
-								Boolean foundSameValue = waveformatex.nSamplesPerSec / 1000 != 44 || waveformatex.nChannels != 2;
+								Boolean skip = waveformatex.nSamplesPerSec / 1000 != 44 || waveformatex.nChannels != 2;
 									for (int j = 0; j < bitRateList.Count; j++)
 									{
 										// A format is kept only if it is 44 kHz stereo and its
@@ -581,11 +581,11 @@ namespace JukeDoX.Forms
 										// before this loop, so the first entry is checked too.
 										if (waveformatex.nSamplesPerSec / 1000 != 44 || waveformatex.nChannels != 2 || ((int)bitRateList[j] == (int)(waveformatex.nAvgBytesPerSec * 8 / 1000)))
 										{
-											foundSameValue = true;
+											skip = true;
 											break;
 										}
 									}
-								if (foundSameValue == false)
+								if (skip == false)
 								{
 									bitRateList.Add((int)(waveformatex.nAvgBytesPerSec * 8) / 1000);
 								}
