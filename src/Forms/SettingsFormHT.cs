@@ -706,7 +706,7 @@ namespace JukeDoX.Forms
 
 		private void SettingsForm_KeyDown(object sender, KeyEventArgs e)
 		{
-			// F6 hands focus back to the main form.
+			// F6 moves focus on to the next visible window, starting with the user dictionary.
 			if (e.KeyCode == Keys.F6)
 			{
 				baseForm.mainForm.ChangeWindowFocus((int)BaseForm.WINDOW_NO.FORM_SETTINGS);
