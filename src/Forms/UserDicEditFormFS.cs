@@ -47,9 +47,9 @@ namespace JukeDoX.Forms
             }
             else
             {
-                foreach (string str in this.existString)
+                foreach (string word in this.existString)
                 {
-                    if (str == this.textBoxWord.Text.Trim())
+                    if (word == this.textBoxWord.Text.Trim())
                     {
                         SystemMessage.ShowWarningMsg(this, "「" + this.textBoxWord.Text.Trim() + "」は、既に登録されています。");
                         this.textBoxWord.Focus();
@@ -105,24 +105,24 @@ namespace JukeDoX.Forms
             this.comboBoxPart.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBoxPart.FormattingEnabled = true;
             ComboBox.ObjectCollection items = this.comboBoxPart.Items;
-            object[] destinationArray = new object[0x10];
-            destinationArray[0] = "普通名詞";
-            destinationArray[1] = "姓";
-            destinationArray[2] = "名";
-            destinationArray[3] = "固有名詞";
-            destinationArray[4] = "地名";
-            destinationArray[5] = "サ変名詞";
-            destinationArray[6] = "副詞";
-            destinationArray[7] = "連体詞";
-            destinationArray[8] = "接続詞";
-            destinationArray[9] = "感動詞";
-            destinationArray[10] = "五段動詞";
-            destinationArray[11] = "一段動詞";
-            destinationArray[12] = "サ変動詞";
-            destinationArray[13] = "形容詞";
-            destinationArray[14] = "形容動詞";
-            destinationArray[15] = "一般記号";
-            items.AddRange(destinationArray);
+            object[] partNames = new object[0x10];
+            partNames[0] = "普通名詞";
+            partNames[1] = "姓";
+            partNames[2] = "名";
+            partNames[3] = "固有名詞";
+            partNames[4] = "地名";
+            partNames[5] = "サ変名詞";
+            partNames[6] = "副詞";
+            partNames[7] = "連体詞";
+            partNames[8] = "接続詞";
+            partNames[9] = "感動詞";
+            partNames[10] = "五段動詞";
+            partNames[11] = "一段動詞";
+            partNames[12] = "サ変動詞";
+            partNames[13] = "形容詞";
+            partNames[14] = "形容動詞";
+            partNames[15] = "一般記号";
+            items.AddRange(partNames);
             this.comboBoxPart.Location = new Point(0x55, 60);
             this.comboBoxPart.MaxDropDownItems = 0x10;
             this.comboBoxPart.Name = "comboBoxPart";
