@@ -67,7 +67,7 @@ namespace JukeDoX.Forms
                 Point point = new Point(0, 0);
 
                 // EM_SETSCROLLPOS (WM_USER + 222)
-                User32.SendEmSetScrollPosMessage(
+                User32.SendScrollPosMessage(
                     baseForm.textForm.richTextBoxMain.Handle,
                     User32.EM_SETSCROLLPOS,
                     0,

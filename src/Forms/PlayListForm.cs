@@ -437,7 +437,7 @@ namespace JukeDoX.Forms
             // カーソル（キャレット）をページの最初に設定
             Point pt = new Point(0, 0);
             // EM_SETSCROLLPOS with (0, 0) scrolls the text box back to the top.
-            User32.SendEmSetScrollPosMessage(baseForm.textForm.richTextBoxMain.Handle, User32.EM_SETSCROLLPOS, 0, out pt);
+            User32.SendScrollPosMessage(baseForm.textForm.richTextBoxMain.Handle, User32.EM_SETSCROLLPOS, 0, out pt);
 
             // 情報表示
             this.baseForm.mainForm.SetMainInformation();

@@ -26,13 +26,13 @@ namespace JukeDoX.Functions
             get
             {
                 Point pt;
-                User32.SendEmSetScrollPosMessage(Handle, User32.EM_GETSCROLLPOS, 0, out pt);
+                User32.SendScrollPosMessage(Handle, User32.EM_GETSCROLLPOS, 0, out pt);
                 return pt;
             }
             set
             {
                 Point pt = value;
-                User32.SendEmSetScrollPosMessage(Handle, User32.EM_SETSCROLLPOS, 0, out pt);
+                User32.SendScrollPosMessage(Handle, User32.EM_SETSCROLLPOS, 0, out pt);
             }
         }
     }

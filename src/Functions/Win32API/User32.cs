@@ -40,7 +40,7 @@ namespace JukeDoX.Functions.Win32API
         /// EM_GETSCROLLPOS / EM_SETSCROLLPOS を送る。pt はスクロール位置（SET では送る値）。
         /// </summary>
         [DllImport("user32.dll", EntryPoint = "SendMessage")]
-        public static extern IntPtr SendEmSetScrollPosMessage(IntPtr hWnd, int msg, int wParam, out Point pt);
+        public static extern IntPtr SendScrollPosMessage(IntPtr hWnd, int msg, int wParam, out Point pt);
 
         [DllImport("user32.dll")]
         private static extern bool GetScrollInfo(IntPtr hWnd, int fnBar, ref SCROLLINFO lpsi);
