@@ -1304,18 +1304,9 @@ namespace JukeDoX.Forms
 						for (int j = 0; j < dataList.Count; j++)
 						{
 							// The kbps value is integer-divided, so 6000 bytes per second gives 48
-							// kbps. For a 44 kHz stereo format (44100 / 1000 = 44), it is added
-							// only if its rate is not listed yet. Any other format is never added,
-							// as skip is already set before this loop.
-							if ((format.nSamplesPerSec / 1000 == 44) && (format.nChannels == 2))
-							{
-								if ((int)dataList[j] == (format.nAvgBytesPerSec * 8 / 1000))
-								{
-									skip = true;
-									break;
-								}
-							}
-							else
+							// kbps. A 44 kHz stereo format (44100 / 1000 = 44) is added only if its
+							// rate is not listed yet; any other format is skipped before this loop.
+							if ((int)dataList[j] == (format.nAvgBytesPerSec * 8 / 1000))
 							{
 								skip = true;
 								break;

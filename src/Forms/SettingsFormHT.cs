@@ -576,10 +576,9 @@ namespace JukeDoX.Forms
 								Boolean skip = waveformatex.nSamplesPerSec / 1000 != 44 || waveformatex.nChannels != 2;
 									for (int j = 0; j < bitRateList.Count; j++)
 									{
-										// A format is kept only if it is 44 kHz stereo and its
-										// rate is not already listed. The format is also tested
-										// before this loop, so the first entry is checked too.
-										if (waveformatex.nSamplesPerSec / 1000 != 44 || waveformatex.nChannels != 2 || ((int)bitRateList[j] == (int)(waveformatex.nAvgBytesPerSec * 8 / 1000)))
+										// A format is kept only if it is 44 kHz stereo, tested
+										// before this loop, and its rate is not already listed.
+										if ((int)bitRateList[j] == (int)(waveformatex.nAvgBytesPerSec * 8 / 1000))
 										{
 											skip = true;
 											break;
